@@ -38,7 +38,7 @@ public DSPVarReference(MainForm MF)
 	SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
 
 	// Load resource manager to fetch images
-	RM0 = new ResourceManager("DecMaster.DECMasterArt", Assembly.GetExecutingAssembly());
+	RM0 = new ResourceManager("DECMaster.DECMasterArt", Assembly.GetExecutingAssembly());
 	
 	// Get form control reference
 	MF0 = MF;
@@ -57,7 +57,7 @@ public DSPVarReference()
 	SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
 
 	// Load resource manager to fetch images
-	RM0 = new ResourceManager("DecMaster.DECMasterArt", Assembly.GetExecutingAssembly());
+	RM0 = new ResourceManager("DECMaster.DECMasterArt", Assembly.GetExecutingAssembly());
 
 	// Get form control reference
 	MF0 = (MainForm) ParentForm;

@@ -271,9 +271,10 @@ namespace DECMaster
         private string GetDateRange(DataTable DTDates0)
         {
             // Only row 0 is read. Both bounds are inclusive and inserted as quoted literals with
-            // single quotes doubled.
-            return "DateFiled>='" + DTDates0.Rows[0]["DateFrom"].ToString().Replace("'","''") +
-                   "' AND DateFiled<='" + DTDates0.Rows[0]["DateTo"].ToString().Replace("'","''") + "' ";
+            // single quotes doubled. DateFiled holds a time as well, so only its date is compared:
+            // a declaration filed on the last day is in the range.
+            return "date(DateFiled)>='" + DTDates0.Rows[0]["DateFrom"].ToString().Replace("'","''") +
+                   "' AND date(DateFiled)<='" + DTDates0.Rows[0]["DateTo"].ToString().Replace("'","''") + "' ";
         }
         
         /// <summary>

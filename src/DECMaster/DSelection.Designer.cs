@@ -546,9 +546,9 @@ namespace DECMaster
         private System.Windows.Forms.Button BPrint0;
         private System.Windows.Forms.Button BPrintSettings0;
         private System.Windows.Forms.Button BSearch0;
-        private System.Windows.Forms.Button BReview0;
-        private System.Windows.Forms.Button BDelete0;
-        private System.Windows.Forms.Button BAdd0;
+        internal System.Windows.Forms.Button BReview0;
+        internal System.Windows.Forms.Button BDelete0;
+        internal System.Windows.Forms.Button BAdd0;
         private System.Windows.Forms.TableLayoutPanel TLPanel0;
         private System.Windows.Forms.GroupBox DGBox0;
         private System.Windows.Forms.DataGridViewTextBoxColumn EntryID;

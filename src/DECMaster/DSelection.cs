@@ -43,7 +43,7 @@ namespace DECMaster
             this.WaybillASC0 = true;
             this.DateASC0 = false;
 
-            RM0 = new ResourceManager("DecMaster.DECMasterArt", Assembly.GetExecutingAssembly());
+            RM0 = new ResourceManager("DECMaster.DECMasterArt", Assembly.GetExecutingAssembly());
 
             PBConsignee0.Image = (Image)RM0.GetObject("arrowup");
             PBAirwayBill0.Image = (Image)RM0.GetObject("arrowup");
@@ -70,7 +70,7 @@ namespace DECMaster
             this.WaybillASC0 = true;
             this.DateASC0 = false;
 
-            RM0 = new ResourceManager("DecMaster.DECMasterArt", Assembly.GetExecutingAssembly());
+            RM0 = new ResourceManager("DECMaster.DECMasterArt", Assembly.GetExecutingAssembly());
 
             PBConsignee0.Image = (Image)RM0.GetObject("arrowup");
             PBAirwayBill0.Image = (Image)RM0.GetObject("arrowup");

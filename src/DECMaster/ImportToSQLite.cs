@@ -107,7 +107,11 @@ namespace DECMaster
 
             CreateDatabases();
             CreateTables();
-            GARDATRA_IN1.CloseConnection();
+            // DGL.db3 is opened only when it is rebuilt, as in CloseAll.
+            if (ImportDGL)
+            {
+                GARDATRA_IN1.CloseConnection();
+            }
             GARDATRA_IN2.CloseConnection();
         }
 

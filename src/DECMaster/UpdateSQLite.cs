@@ -593,7 +593,7 @@ namespace DECMaster {
             DPSNOptions DO;
             try {
                 GARDATRA0.ExecuteSQLStatement(sb.ToString());
-                DC.SetRecordID(ReturnTopRecordID(DP0.GetDType()));
+                DC.SetRecordID(ReturnTopRecordID(DP1.GetDType()));
             } catch (Exception X) {
                 CloseDB();
                 sError.Append(sb.ToString()).Append(Environment.NewLine);
@@ -603,7 +603,7 @@ namespace DECMaster {
             try {
                 sb = new StringBuilder();
                 DO = DC.GetPSNOptions();
-                sb.Append("INSERT INTO ").Append(DP0.GetDType()).Append("PSNOptions (");
+                sb.Append("INSERT INTO ").Append(DP1.GetDType()).Append("PSNOptions (");
                 sb.Append("RecordID, Mixture, Solution, Waste, Salvage, Molten) VALUES (");
                 sb.Append(DC.GetRecordID()).Append(",");
                 sb.Append(Bool2Int(DO.GetMixture())).Append(",");

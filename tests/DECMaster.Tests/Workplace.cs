@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using DECMaster;
+using Xunit;
+
+// The program reads DEC.db3 and DGL.db3 from its working folder, which is one per process.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DECMaster.Tests
+{
+    /// <summary>
+    /// A working folder of the test's own holding DGL.db3 and a DEC.db3 made as the first start
+    /// makes it. It opens only behind the trial check, as the program does.
+    /// </summary>
+    public sealed class Workplace : IDisposable
+    {
+        public readonly string Folder0;
+        private readonly string Home0;
+
+        public Workplace()
+        {
+            Assert.True(DecDemo.CheckForTrial());
+            Home0 = Directory.GetCurrentDirectory();
+            Folder0 = Path.Combine(Path.GetTempPath(), "decmaster-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder0);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DGL.db3"), Path.Combine(Folder0, "DGL.db3"));
+            Directory.SetCurrentDirectory(Folder0);
+            new ImportToSQLite().CreateEmpty();
+            ImportToSQLite.UpdateSettingsTable();
+        }
+
+        public static MainForm OpenMainForm()
+        {
+            MainForm MF0 = new MainForm();
+            MF0.Show();
+            return MF0;
+        }
+
+        /// <summary>
+        /// Stores a declaration of one entry through the program's own save.
+        /// </summary>
+        public static string StoreDeclaration(string Consignee0, string Waybill0, string UNID0, string PSN0,
+            string ClassDiv0, string PI0, decimal Qty0, string Unit0)
+        {
+            DParent DP0 = new DParent("Declarations", "1");
+            DP0.ChangeRecord("0");
+            DP0.SetShipper("Acme Chemicals Ltd");
+            DP0.SetConsignee(Consignee0);
+            DP0.SetAirWayBillNo(Waybill0);
+            DChild DC0 = new DChild();
+            DC0.SetUNID(UNID0);
+            DC0.SetPSN(PSN0);
+            DC0.SetClassDiv(ClassDiv0);
+            DC0.SetPG(ClassDiv0 == "3" ? "II" : "");
+            DC0.SetQX(1);
+            DC0.SetQPkg("Box, fibreboard (4G)");
+            DC0.SetQty(Qty0);
+            DC0.SetQUnit(Unit0);
+            DC0.SetPI(PI0);
+            DP0.AddChild(DC0);
+            UpdateSQLite USQL0 = new UpdateSQLite(DP0, new DSettings(), new DUsers());
+            Assert.Equal("", USQL0.SQLUpdate());
+            return USQL0.GetDecID();
+        }
+
+        /// <summary>
+        /// Lets the posted work of a BackgroundWorker or a print job run, as the message loop
+        /// would.
+        /// </summary>
+        public static void PumpUntil(Func<bool> Done0, int Seconds0 = 30)
+        {
+            DateTime End0 = DateTime.Now.AddSeconds(Seconds0);
+            while (!Done0() && DateTime.Now < End0)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            Assert.True(Done0());
+        }
+
+        public static T Find<T>(Control Parent0, string Name0) where T : Control
+        {
+            return (T)Parent0.Controls.Find(Name0, true)[0];
+        }
+
+        public void Dispose()
+        {
+            Directory.SetCurrentDirectory(Home0);
+            try
+            {
+                Directory.Delete(Folder0, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+    }
+}
