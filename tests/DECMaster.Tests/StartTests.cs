@@ -12,7 +12,7 @@ namespace DECMaster.Tests
         {
             using (new Workplace())
             {
-                Workplace.StoreDeclaration("Globex Corp", "123-45678901", "UN1090", "Acetone", "3", "353", 1m, "L");
+                Workplace.StoreDeclaration("Globex Corp", "123-45678901", Workplace.Acetone);
                 MainForm MF0 = Workplace.OpenMainForm();
                 Assert.Equal(1, MF0.DSelection0.LBDec0.Items.Count);
                 Assert.StartsWith("Globex Corp (", MF0.DSelection0.LBDec0.Text);

@@ -38,30 +38,56 @@ namespace DECMaster.Tests
         }
 
         /// <summary>
-        /// Stores a declaration of one entry through the program's own save.
+        /// Stores a declaration through the program's own save.
         /// </summary>
-        public static string StoreDeclaration(string Consignee0, string Waybill0, string UNID0, string PSN0,
-            string ClassDiv0, string PI0, decimal Qty0, string Unit0)
+        public static string StoreDeclaration(string Consignee0, string Waybill0, params DChild[] Entries0)
         {
             DParent DP0 = new DParent("Declarations", "1");
             DP0.ChangeRecord("0");
             DP0.SetShipper("Acme Chemicals Ltd");
             DP0.SetConsignee(Consignee0);
             DP0.SetAirWayBillNo(Waybill0);
+            foreach (DChild DC0 in Entries0)
+            {
+                DP0.AddChild(DC0);
+            }
+            UpdateSQLite USQL0 = new UpdateSQLite(DP0, new DSettings(), new DUsers());
+            Assert.Equal("", USQL0.SQLUpdate());
+            return USQL0.GetDecID();
+        }
+
+        /// <summary>
+        /// An entry as the entry editor makes it from a row of the list.
+        /// </summary>
+        public static DChild Entry(string UNID0, string PSN0, string ClassDiv0, string PG0, string PI0, decimal Qty0, string Unit0)
+        {
             DChild DC0 = new DChild();
             DC0.SetUNID(UNID0);
             DC0.SetPSN(PSN0);
             DC0.SetClassDiv(ClassDiv0);
-            DC0.SetPG(ClassDiv0 == "3" ? "II" : "");
+            DC0.SetPG(PG0);
             DC0.SetQX(1);
             DC0.SetQPkg("Box, fibreboard (4G)");
             DC0.SetQty(Qty0);
             DC0.SetQUnit(Unit0);
             DC0.SetPI(PI0);
-            DP0.AddChild(DC0);
-            UpdateSQLite USQL0 = new UpdateSQLite(DP0, new DSettings(), new DUsers());
-            Assert.Equal("", USQL0.SQLUpdate());
-            return USQL0.GetDecID();
+            return DC0;
+        }
+
+        public static readonly DChild[] Acetone = { Entry("UN1090", "Acetone", "3", "II", "353", 1m, "L") };
+
+        /// <summary>
+        /// Opens the stored declaration with Review, then shows the list again with the edit pages
+        /// left open, as a check run from a combo box on page 0 or 1 shows no message box.
+        /// </summary>
+        public static MainForm Review()
+        {
+            MainForm MF0 = OpenMainForm();
+            MF0.reviewDeclarationToolStripMenuItem.PerformClick();
+            MF0.EnableTabEvent = false;
+            MF0.DecTabControl0.SelectedIndex = 0;
+            MF0.EnableTabEvent = true;
+            return MF0;
         }
 
         /// <summary>

@@ -1,0 +1,56 @@
+using System;
+using System.Windows.Forms;
+using DECMaster;
+using Xunit;
+
+namespace DECMaster.Tests
+{
+    public class SaveTests
+    {
+        [Fact]
+        public void DeclarationSavedFromPart3ReadsBackOnReview()
+        {
+            using (new Workplace())
+            {
+                MainForm MF0 = Workplace.OpenMainForm();
+                MF0.addDeclarationToolStripMenuItem.PerformClick();
+                Assert.Equal(5, MF0.DecTabControl0.TabPages.Count);
+                MF0.DEdit1.TShipper0.Text = "Acme Chemicals Ltd";
+                MF0.DEdit1.TConsignee0.Text = "Globex Corp";
+                MF0.DEdit1.TAirWaybill0.Text = "123-45678901";
+                MF0.DEdit1.TDepartAir0.Text = "YUL";
+
+                // Part 2: the entry editor opens on the first of the list, Acetone (UN1090), 353.
+                MF0.DecTabControl0.SelectedIndex = 3;
+                MF0.DEdit2.AddNewRecord();
+                Workplace.Find<Button>(MF0.DEditDG0, "BSave0").PerformClick();
+                Assert.Equal(1, MF0.DEdit2.DGDGL0.Rows.Count);
+
+                MF0.DecTabControl0.SelectedIndex = 4;
+                MF0.DEdit3.TName0.Text = "J. Smith, Shipping Manager";
+                MF0.DEdit3.TEmergencyContactNum0.Text = "+1 555 0100";
+                MF0.DEdit3.MCDate0.Value = new DateTime(2026, 3, 2);
+                MF0.DEdit3.TCustom0.Text = "Keep upright";
+                Workplace.Find<Button>(MF0.DEdit3, "BSave0").PerformClick();
+
+                // Back on the list, which now holds the declaration.
+                Assert.Equal(2, MF0.DecTabControl0.TabPages.Count);
+                Assert.Equal("123-45678901", MF0.DSelection0.LAirwayBill1.Text);
+                Assert.Equal("2026-03-02", MF0.DSelection0.LDate1.Text);
+
+                MF0.reviewDeclarationToolStripMenuItem.PerformClick();
+                Assert.Equal("Acme Chemicals Ltd", MF0.DEdit1.TShipper0.Text);
+                Assert.Equal("Globex Corp", MF0.DEdit1.TConsignee0.Text);
+                Assert.Equal("YUL", MF0.DEdit1.TDepartAir0.Text);
+                Assert.Equal("UN1090", MF0.DEdit2.DGDGL0.Rows[0].Cells["UNID"].Value);
+                Assert.Equal("353", MF0.DEdit2.DGDGL0.Rows[0].Cells["PI"].Value);
+                Assert.Equal("J. Smith, Shipping Manager", MF0.DEdit3.TName0.Text);
+                Assert.Equal("+1 555 0100", MF0.DEdit3.TEmergencyContactNum0.Text);
+                Assert.Equal(new DateTime(2026, 3, 2), MF0.DEdit3.MCDate0.Value.Date);
+                Assert.Equal("Keep upright", MF0.DEdit3.TCustom0.Text);
+                Assert.True(MF0.DSelection0.DP0.GetCustomTextFlag());
+                MF0.Close();
+            }
+        }
+    }
+}
