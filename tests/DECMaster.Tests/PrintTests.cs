@@ -34,9 +34,8 @@ namespace DECMaster.Tests
                 Workplace.Find<Button>(MF0.DSelection0, "BPrint0").PerformClick();
                 Assert.False(MF0.DecTabControl0.TabPages.Contains(MF0.PrintSettingsTab0));
 
-                string Text0 = "";
-                Workplace.PumpUntil(() => (Text0 = PrintedSince(Start0)).Contains(Waybill0), 60);
-                Assert.Contains("UN1090", Text0);
+                // The queue writes the PDF a while after the job is sent.
+                Workplace.PumpUntil(() => PrintedSince(Start0).Contains(Waybill0 + "\n") && PrintedSince(Start0).Contains("UN1090"), 60);
                 MF0.Close();
             }
         }

@@ -1,0 +1,96 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using DECMaster;
+using Xunit;
+
+namespace DECMaster.Tests
+{
+    public class SearchTests
+    {
+        [Fact]
+        public void SearchByUNNumberOpensTheDeclarationInTheList()
+        {
+            using (new Workplace())
+            {
+                string Acetone0 = Workplace.StoreDeclaration("Globex Corp", "111-1", Workplace.Acetone);
+                string Battery0 = Workplace.StoreDeclaration("Initech", "222-2",
+                    Workplace.Entry("UN3480", "Lithium ion batteries", "9", "", "965", 10m, "kg"));
+                MainForm MF0 = Workplace.OpenMainForm();
+                MF0.DSelection0.SetLBDec(Acetone0);
+
+                Workplace.Find<Button>(MF0.DSelection0, "BSearch0").PerformClick();
+                DecSearch Search0 = (DecSearch)MF0.DecTabControl0.TabPages[0].Controls[0];
+                CheckedListBox UNPSN0 = Workplace.Find<CheckedListBox>(Search0, "DGLLB0");
+                UNPSN0.SetItemChecked(UNPSN0.Items.IndexOf("Lithium ion batteries (UN3480)"), true);
+                DecSearchResults Results0 = RunSearch(MF0, Search0);
+                Assert.Equal("Search Declarations Results", MF0.DecTabControl0.TabPages[0].Text);
+                DataGridView Grid0 = Workplace.Find<DataGridView>(Results0, "DGResults0");
+                Assert.Equal(1, Grid0.Rows.Count);
+                Assert.Equal("222-2", Grid0.Rows[0].Cells["WaybillNum"].Value);
+                Assert.False(Workplace.Find<Label>(Results0, "LNoResults0").Visible);
+
+                // Nothing filed before 2010: the page says so.
+                Workplace.Find<Button>(Results0, "BBack0").PerformClick();
+                Assert.Same(Search0, MF0.DecTabControl0.TabPages[0].Controls[0]);
+                Workplace.Find<DateTimePicker>(Search0, "DateTo0").Value = new DateTime(2009, 12, 31);
+                Assert.True(Workplace.Find<Label>(RunSearch(MF0, Search0), "LNoResults0").Visible);
+                Workplace.Find<Button>(MF0.DecTabControl0.TabPages[0].Controls[0], "BBack0").PerformClick();
+
+                // Today's date ends the range again, and a declaration filed today is in it.
+                Workplace.Find<DateTimePicker>(Search0, "DateTo0").Value = DateTime.Today;
+                Results0 = RunSearch(MF0, Search0);
+                Workplace.Find<Button>(Results0, "BOpen0").PerformClick();
+                Assert.Same(MF0.DSelection0, MF0.DecTabControl0.TabPages[0].Controls[0]);
+                Assert.Equal("Declarations", MF0.DecTabControl0.TabPages[0].Text);
+                Assert.Equal(Battery0, MF0.DSelection0.LBDec0.SelectedValue);
+                Assert.Equal("222-2", MF0.DSelection0.LAirwayBill1.Text);
+                MF0.Close();
+            }
+        }
+
+        private static DecSearchResults RunSearch(MainForm MF0, DecSearch Search0)
+        {
+            Workplace.Find<Button>(Search0, "BSearch0").PerformClick();
+            Workplace.PumpUntil(() => MF0.DecTabControl0.TabPages[0].Controls[0] is DecSearchResults);
+            return (DecSearchResults)MF0.DecTabControl0.TabPages[0].Controls[0];
+        }
+
+        [Fact]
+        public void InfoShowsTheChosenDangerousGoodAndBackReturnsToTheEntry()
+        {
+            using (new Workplace())
+            {
+                MainForm MF0 = Workplace.OpenMainForm();
+                MF0.addDeclarationToolStripMenuItem.PerformClick();
+                MF0.DecTabControl0.SelectedIndex = 3;
+                MF0.DEdit2.AddNewRecord();
+                ComboBox UNPSN0 = Workplace.Find<ComboBox>(MF0.DEditDG0, "UNPSNCB0");
+                foreach (DataRowView Row0 in UNPSN0.Items)
+                {
+                    if (Row0["Text"].ToString().Contains("(UN3480)"))
+                        UNPSN0.SelectedItem = Row0;
+                }
+                TabPage Page0 = MF0.DecTabControl0.TabPages[3];
+                Assert.Equal("Add Entry", Page0.Text);
+
+                // A click on the link raises LinkClicked through OnLinkClicked.
+                LinkLabel Link0 = Workplace.Find<LinkLabel>(MF0.DEditDG0, "DGInfoLB0");
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Link0, new object[] { new LinkLabelLinkClickedEventArgs(Link0.Links[0]) });
+                DecInfoDG Info0 = Assert.IsType<DecInfoDG>(Page0.Controls[0]);
+                Assert.Equal("Info: UN3480", Page0.Text);
+                string Text0 = Workplace.Find<TextBox>(Info0, "TInfo0").Text;
+                Assert.Contains("Cargo aircraft only packing instruction: 965", Text0);
+                Assert.Contains("A88: Paraphrase: prototype or low-production lithium cells", Text0);
+
+                Workplace.Find<Button>(Info0, "BBack0").PerformClick();
+                Assert.Same(MF0.DEditDG0, Page0.Controls[0]);
+                Assert.Equal("Add Entry", Page0.Text);
+                Assert.Contains("(UN3480)", UNPSN0.Text);
+                MF0.Close();
+            }
+        }
+    }
+}
