@@ -43,7 +43,7 @@ namespace DECMaster
             if (ImportDGL)
             {
                 DS0 = new DataSet();
-                DS0.ReadXml(SourcePath0 + "\\qty.xml"); //contains valid qty units and package type abbreviations
+                DS0.ReadXml(System.IO.Path.Combine(SourcePath0, "qty.xml")); //contains valid qty units and package type abbreviations
             }
  
             DS1 = new DataSet();
@@ -53,7 +53,7 @@ namespace DECMaster
             try
             {
                 //Some systems don't have a Print_Settings_Tbl.xml file.
-                DS1.ReadXml(SourcePath0 + "\\Print_Settings_Tbl.xml");
+                DS1.ReadXml(System.IO.Path.Combine(SourcePath0, "Print_Settings_Tbl.xml"));
             }
             catch (Exception e0)
             {
@@ -78,7 +78,7 @@ namespace DECMaster
                     + SourcePath0 + "\\spvar.mdb").Open();
             }
             GARDATRA_OUT2.SetConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
-                    + SourcePath0 + "\\DEC.mdb").Open();
+                    + System.IO.Path.Combine(SourcePath0, "Dec.mdb")).Open();
 
             CreateDatabases();
             CreateTables();
@@ -147,27 +147,27 @@ namespace DECMaster
             // File.Exists also returns false for a path that can't be read.
             StringBuilder SB0 = new StringBuilder();
 
-            if (!System.IO.File.Exists(SourcePath0 + "\\Dec.exe"))
+            if (!System.IO.File.Exists(System.IO.Path.Combine(SourcePath0, "Dec.exe")))
             {
                 SB0.Append("\nError: Dec.exe not found.");
             }
 
-            if (!System.IO.File.Exists(SourcePath0 + "\\Dec.mdb"))
+            if (!System.IO.File.Exists(System.IO.Path.Combine(SourcePath0, "Dec.mdb")))
             {
                 SB0.Append("\nError: Dec.mdb not found.");
             }
 
-            if (!System.IO.File.Exists(SourcePath0 + "\\DGL.mdb"))
+            if (!System.IO.File.Exists(System.IO.Path.Combine(SourcePath0, "DGL.mdb")))
             {
                 SB0.Append("\nError: DGL.mdb not found.");
             }
 
-            if (!System.IO.File.Exists(SourcePath0 + "\\spvar.mdb"))
+            if (!System.IO.File.Exists(System.IO.Path.Combine(SourcePath0, "spvar.mdb")))
             {
                 SB0.Append("\nError: spvar.mdb not found.");
             }
 
-            if (!System.IO.File.Exists(SourcePath0 + "\\qty.xml"))
+            if (!System.IO.File.Exists(System.IO.Path.Combine(SourcePath0, "qty.xml")))
             {
                 SB0.Append("\nError: qty.xml not found.");
             }
@@ -898,8 +898,8 @@ namespace DECMaster
             try
             {
                 // A value containing "0" writes the group row: "0" does, "-1" does not. Both
-                // inserts go into one SQL string, and when neither applies, an empty string is
-                // executed.
+                // inserts go into one SQL string, which is run only when one applies: SQLite
+                // refuses an empty statement.
                 if (DR0["AllInOne"].ToString().Trim().IndexOf("0") != -1)
                 {
                     SQLString0.Append("INSERT INTO " + TableName0 + "AllInOne (DecID, AName, APkg, AQty) ");
@@ -916,7 +916,10 @@ namespace DECMaster
                     OID = "X";
                 }
 
-                GARDATRA_IN2.ExecuteSQLStatement(SQLString0.ToString(), CT0);
+                if (SQLString0.Length > 0)
+                {
+                    GARDATRA_IN2.ExecuteSQLStatement(SQLString0.ToString(), CT0);
+                }
             }
             catch (Exception e0)
             {

@@ -74,7 +74,7 @@ namespace DECMaster.Tests
             return DC0;
         }
 
-        public static readonly DChild[] Acetone = { Entry("UN1090", "Acetone", "3", "II", "353", 1m, "L") };
+        public static DChild[] Acetone { get { return new[] { Entry("UN1090", "Acetone", "3", "II", "353", 1m, "L") }; } }
 
         /// <summary>
         /// Opens the stored declaration with Review, then shows the list again with the edit pages
