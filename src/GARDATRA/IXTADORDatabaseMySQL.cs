@@ -155,8 +155,8 @@ namespace GARDATRA
         {
             dbpath = dbpath0;
 
-            //provider read
-            dbconnection = new MySqlConnection(ReturnConnectionString(dbpath0));
+            //provider read: dbpath0 is the connection string, as in the SQLite and Access classes
+            dbconnection = new MySqlConnection(dbpath0);
 
             return dbconnection;
         }

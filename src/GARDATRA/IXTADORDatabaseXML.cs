@@ -206,14 +206,16 @@ namespace GARDATRA
 			
 			DataSet DS = DT1.DataSet;
 			
+			// InsertRow takes the "column=value, ..." list that ConvertInsertCommmand makes of
+			// the INSERT, and UpdateRow the text after SET, up to and with its WHERE condition.
 			if(command.ToUpper()=="INSERT"){
-				InsertRow(condition, DT1);
+				InsertRow(ConvertInsertCommmand(query0), DT1);
 			}
 			else if(command.ToUpper()=="DELETE"){
 				DeleteRow(condition, DT1);
 			}
 			else if(command.ToUpper()=="UPDATE"){
-				UpdateRow(condition, DT1);
+				UpdateRow(query0.Substring(query0.ToUpper().IndexOf(" SET ")+5), DT1);
 			}
 			//Write the dataset back to the database.
 			DS.WriteXmlSchema(dbconnection0.Replace(".xml", ".xsd"));
