@@ -39,9 +39,11 @@ namespace System.Data.OleDb
         protected override DbCommand CreateDbCommand() { return Inner0.CreateCommand(); }
     }
 
+    /// <summary>
+    /// Only the type is used, in signatures: BeginTransaction hands out the SQLite transaction.
+    /// </summary>
     public class OleDbTransaction
     {
-        internal SQLiteTransaction Inner0;
     }
 
     public class OleDbCommand
@@ -58,7 +60,6 @@ namespace System.Data.OleDb
         public OleDbCommand(string CommandText0, OleDbConnection Connection0, OleDbTransaction Transaction0)
             : this(CommandText0, Connection0)
         {
-            Inner0.Transaction = Transaction0 == null ? null : Transaction0.Inner0;
         }
 
         public int ExecuteNonQuery() { return Inner0.ExecuteNonQuery(); }

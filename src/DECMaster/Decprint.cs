@@ -336,6 +336,12 @@ namespace DECMaster
 
         private void printDoc_PrintPage(System.Object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
+            // Mono draws a printed page in points (1/72 inch) where .NET draws in hundredths of an
+            // inch, which the coordinates here are; unscaled, the foot of the form falls off the page.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
+            }
           
 
             int PCEI0 = 0;

@@ -95,6 +95,12 @@ namespace DECMaster
             VarRef0 = new DSPVarReference(this);
             VarRef0.SetMainForm(this);
 
+            // The pages are laid out larger than their controls' designed size, which Mono's fonts
+            // outgrow.
+            foreach (Control Page0 in new Control[] { DEdit1, DEdit2, DEdit3, DEditDG0, DEditOverPack0, DEditAllInOne0, VarRef0 })
+            {
+                Page0.Dock = DockStyle.Fill;
+            }
             DecPage0.Controls.Add(DSelection0);
             TempPage0.Controls.Add(DSelection1);
             PrintSettingsTab0.Controls.Add(DPrintSettings0);
@@ -435,7 +441,7 @@ namespace DECMaster
             // 
             // MainForm
             // 
-            ClientSize = new System.Drawing.Size(1100, 700);
+            ClientSize = new System.Drawing.Size(1200, 800);
             Controls.Add(DecTabControl0);
             Controls.Add(ImportProgress0);
             Controls.Add(MenuStrip0);
