@@ -34,8 +34,11 @@ namespace DECMaster.Tests
                 Workplace.Find<Button>(MF0.DSelection0, "BPrint0").PerformClick();
                 Assert.False(MF0.DecTabControl0.TabPages.Contains(MF0.PrintSettingsTab0));
 
-                // The queue writes the PDF a while after the job is sent.
-                Workplace.PumpUntil(() => PrintedSince(Start0).Contains(Waybill0 + "\n") && PrintedSince(Start0).Contains("UN1090"), 60);
+                // The queue writes the PDF a while after the job is sent. The foot of the form is
+                // on the page too.
+                Func<string, bool> Printed0 = Text0 => Text0.Contains(Waybill0 + "\n") && Text0.Contains("UN1090")
+                    && Text0.Contains("Emergency Contact No");
+                Workplace.PumpUntil(() => Printed0(PrintedSince(Start0)), 60);
                 MF0.Close();
             }
         }
