@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.Windows.Forms;
 using DECMaster;
 using Xunit;
@@ -50,6 +51,33 @@ namespace DECMaster.Tests
                 Assert.Equal("Keep upright", MF0.DEdit3.TCustom0.Text);
                 Assert.True(MF0.DSelection0.DP0.GetCustomTextFlag());
                 MF0.Close();
+            }
+        }
+
+        [Fact]
+        public void EntriesOfADeclarationNeverSavedGoWhenTheWindowCloses()
+        {
+            using (new Workplace())
+            {
+                MainForm MF0 = Workplace.OpenMainForm();
+                MF0.addDeclarationToolStripMenuItem.PerformClick();
+                MF0.DecTabControl0.SelectedIndex = 3;
+                MF0.DEdit2.AddNewRecord();
+                // The entry editor writes the entry at once, under DecID 0 until the declaration
+                // is saved.
+                Workplace.Find<Button>(MF0.DEditDG0, "BSave0").PerformClick();
+                Assert.Equal(1L, CountEntries());
+                MF0.Close();
+                Assert.Equal(0L, CountEntries());
+            }
+        }
+
+        private static long CountEntries()
+        {
+            using (SQLiteConnection Con0 = new SQLiteConnection("Data Source=DEC.db3;"))
+            {
+                Con0.Open();
+                return (long)new SQLiteCommand("SELECT COUNT(*) FROM DeclarationsChild", Con0).ExecuteScalar();
             }
         }
     }
