@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace DECMaster
@@ -14,7 +13,6 @@ namespace DECMaster
         private MainForm MF0;
 
         #region -- WinForm Fields --
-        private IContainer components;
         public DAdditionalPanel DAP0;
         public CheckBox CBICAO0;
         public TextBox TEmergencyContactNum0;
@@ -196,15 +194,8 @@ namespace DECMaster
         #endregion
 
         #region WinForm Designer
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null)) components.Dispose();
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
-            components = new Container();
             DGBox0 = new GroupBox();
             tableLayoutPanel1 = new TableLayoutPanel();
             LHeader0 = new Label();

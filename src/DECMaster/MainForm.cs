@@ -40,7 +40,6 @@ namespace DECMaster
         private int ShownTab0;
 
         #region -- WinForm Fields --
-        private IContainer components;
         public TabControl DecTabControl0;
         public TabPage DecPage0;
         public TabPage TempPage0;
@@ -360,15 +359,8 @@ namespace DECMaster
         }
 
         #region WinForm Designer
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null)) components.Dispose();
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
-            components = new Container();
             DecTabControl0 = new TabControl();
             DecPage0 = new TabPage("Declarations");
             TempPage0 = new TabPage("Templates");
