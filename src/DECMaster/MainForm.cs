@@ -235,7 +235,6 @@ namespace DECMaster
                     {
                         EnableTabEvent = false;
                         DecTabControl0.SelectedIndex = PrevTab;
-                        ShownTab0 = PrevTab;
                         EnableTabEvent = true;
                         return;
                     }
