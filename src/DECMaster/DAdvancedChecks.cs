@@ -9,7 +9,8 @@ namespace DECMaster
     /// <summary>
     /// Checks a declaration's entries against its aircraft type and shipment type and against the
     /// dangerous goods list. Each check shades the grid rows of the entries it flags. Entries that
-    /// are removed, or entered by hand (they have no row in the list), are not checked.
+    /// are removed are not checked, nor, but by the radioactive rule, entries entered by hand
+    /// (they have no row in the list).
     /// </summary>
     public static class DAdvancedChecks
     {
@@ -47,7 +48,8 @@ namespace DECMaster
             StringBuilder SB0 = new StringBuilder();
             foreach (DChild DC0 in DP0.GetDGEntryArray())
             {
-                if (IsSkipped(DC0) || !IsInvalidForShipment(DC0, isRadio))
+                // The rule reads only the entry's class and UN number, so it needs no list row.
+                if (DC0.GetRemoval() || !IsInvalidForShipment(DC0, isRadio))
                 {
                     continue;
                 }
@@ -73,6 +75,11 @@ namespace DECMaster
             bool Cargo0 = DP0.GetCargoCheck();
             foreach (DChild DC0 in DP0.GetDGEntryArray())
             {
+                if (!DC0.GetRemoval() && IsInvalidForShipment(DC0, DP0.GetRadioCheck()))
+                {
+                    AddError(DT0, DGV0, DC0, DP0.GetRadioCheck() ? "Not allowed on a radioactive shipment."
+                        : "Radioactive material on a non-radioactive shipment.");
+                }
                 if (IsSkipped(DC0))
                 {
                     continue;
@@ -96,11 +103,6 @@ namespace DECMaster
                     {
                         AddError(DT0, DGV0, DC0, "Quantity above the maximum of its packing instruction.");
                     }
-                }
-                if (IsInvalidForShipment(DC0, DP0.GetRadioCheck()))
-                {
-                    AddError(DT0, DGV0, DC0, DP0.GetRadioCheck() ? "Not allowed on a radioactive shipment."
-                        : "Radioactive material on a non-radioactive shipment.");
                 }
             }
             return DT0;

@@ -460,9 +460,11 @@ public void FillSPList(string SPS0)
 
 	// Now, for each in the list, populate the special
 	// provision array list
+	// An empty list splits into one empty item, which is no provision.
 	for(int i=0; i<AList.Length; i++)
 	{
-		SPList.Add(AList[i].Trim());
+		if(AList[i].Trim().Length > 0)
+			SPList.Add(AList[i].Trim());
 	}
 
 	// Sort the SPList

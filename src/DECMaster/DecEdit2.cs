@@ -150,6 +150,8 @@ namespace DECMaster
                     // changing the current cell can reset the selection.
                     DGDGL0.CurrentCell = null;
                     DGDGL0.Rows[Y].Selected = true;
+                    // Selecting a row this way raises no RowEnter, which Edit relies on.
+                    DGDGL0_RowEnter(this, new DataGridViewCellEventArgs(0, Y));
                     break;
                 }
                 else
@@ -302,7 +304,7 @@ namespace DECMaster
                     ex.ToString();
                     if (DGDGL0.Rows.Count > 0)
                     {
-                        // A null argument works because DGDGL0_RowEnter never reads e.
+                        // With a null argument DGDGL0_RowEnter reads the selected row.
                         DGDGL0_RowEnter(sender, null);
                         // The retry is not guarded, so a second failure reaches the caller. With
                         // an empty grid, the editor is still shown without FillEditDG having run.
@@ -522,9 +524,9 @@ namespace DECMaster
             try
             {
                 //' Set the DGL0 selected Dangerous Good.
-                DataGridViewRow DSelected = DGDGL0.SelectedRows[0];
-                // This uses the selected row, not e, so it also works when called with null
-                // arguments.
+                // The row entered is not yet selected when RowEnter is raised. Called with null
+                // arguments, this uses the selected row.
+                DataGridViewRow DSelected = e != null ? DGDGL0.Rows[e.RowIndex] : DGDGL0.SelectedRows[0];
                 int EntryIDX = Int32.Parse(DSelected.Cells["EntryID"].Value.ToString());
                 if (MF0.declarationsToolStripMenuItem.Text == "Declarations")
                 {

@@ -92,9 +92,9 @@ namespace DECMaster
             PICB0.DataSource = DPI0.GetPIList(IsCargoAirOnly());
             try
             {
-                // Index 1 throws when the new PI list has fewer than two items. The catch disables
-                // PICB0, which CheckPIQty then reports as not normally shippable.
-                PICB0.SelectedIndex = 1;
+                // Throws when the new PI list lacks the passenger and cargo instruction. The catch
+                // disables PICB0, which CheckPIQty then reports as not normally shippable.
+                SelectPassCargoPI();
                 PICB0.Enabled = true;
                 EP0.SetError(UNPSNCB0, "");
                 UNPSNCB0.BackColor = Color.White;
@@ -217,10 +217,10 @@ namespace DECMaster
         {
             CheckPIQty();
             SetPItoUnits();
-            // This handler treats position 2 of the PI list as a cargo-only instruction. Choosing
-            // it on a passenger shipment switches the whole declaration's cargo-only selector, so
-            // IsCargoAirOnly is true for every later PI list.
-            if (PICB0.SelectedIndex.Equals(2) && !MF0.DEdit1.CBCargoOnly0.SelectedIndex.Equals(1))
+            // Choosing the cargo-only instruction on a passenger shipment switches the whole
+            // declaration's cargo-only selector, so IsCargoAirOnly is true for every later PI list.
+            // Filling the editor from an entry chooses nothing.
+            if (!LoadDG && IsCargoOnlyPISelected() && !MF0.DEdit1.CBCargoOnly0.SelectedIndex.Equals(1))
             {
                 MessageBox.Show("Selecting a cargo only packing instruction will change this shipment to a cargo only shipment.");
                 MF0.DEdit1.CBCargoOnly0.SelectedIndex = 1;
@@ -325,6 +325,8 @@ namespace DECMaster
             }
             CheckPIQty();
             UpdatePreview();
+            // Once the preview has it, the key is in Text for every later refresh.
+            KeyPressed0 = "";
             if (UNPSNError.Length > 0)
             {
                 EP0.SetError(UNPSNCB0, UNPSNError);

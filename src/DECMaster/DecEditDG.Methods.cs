@@ -1007,8 +1007,9 @@ Consult 8.1.6.9.4 for other possible requirements.";
         }
 
         /// <summary>
-        /// Manual mode leaves the list empty for free text. Otherwise index 1 is the default and
-        /// index 0 the fallback. An empty list disables PICB0, which CheckPIQty then reports.
+        /// Manual mode leaves the list empty for free text. Otherwise the passenger and cargo
+        /// instruction is the default and index 0 the fallback. An empty list disables PICB0, which
+        /// CheckPIQty then reports.
         /// </summary>
         private void FillPICB()
         {
@@ -1029,7 +1030,7 @@ Consult 8.1.6.9.4 for other possible requirements.";
                 PICB0.DataSource = DPI0.GetPIList(IsCargoAirOnly());
                 try
                 {
-                    PICB0.SelectedIndex = 1;
+                    SelectPassCargoPI();
                 }
                 catch (Exception e)
                 {
@@ -1050,6 +1051,34 @@ Consult 8.1.6.9.4 for other possible requirements.";
              * Reference here: Note: a quantity may be transported that is less than 
              * the maximum net quantity per package permitted per packing instruction.
              */
+        }
+
+        /// <summary>
+        /// Selects the passenger and cargo instruction by its value: GetPIList leaves out a
+        /// forbidden limited-quantity one, which moves it from position 1. Throws when it is not
+        /// listed.
+        /// </summary>
+        private void SelectPassCargoPI()
+        {
+            DataTable PIList0 = (DataTable)PICB0.DataSource;
+            PICB0.SelectedIndex = PIList0.Rows.IndexOf(PIList0.Select("Value='" + DPI0.GetPIPassCargo(PackingGroupCB0.Text) + "'")[0]);
+        }
+
+        /// <summary>
+        /// True when the selected instruction is the cargo aircraft only one, known by its value; a
+        /// cargo instruction equal to the passenger one is not. False where the entry has none.
+        /// </summary>
+        private bool IsCargoOnlyPISelected()
+        {
+            try
+            {
+                string PI0 = Convert.ToString(PICB0.SelectedValue);
+                return PI0 == DPI0.GetPICargoOnly(PackingGroupCB0.Text) && PI0 != DPI0.GetPIPassCargo(PackingGroupCB0.Text);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
         }
 
         /// <summary>
@@ -1438,6 +1467,7 @@ Consult 8.1.6.9.4 for other possible requirements.";
                         Found0 = true;
                     }
                 }
+                bool UNPSNFound0 = Found0;
                 if (!Found0)
                 {
                     EP0.SetError(UNPSNCB0, "Invalid UNID/PSN.");
@@ -1572,6 +1602,12 @@ Consult 8.1.6.9.4 for other possible requirements.";
                     PICB0.BackColor = Color.White;
                 }
                 CheckPIQty();
+                // CheckPIQty clears UNPSNCB0's marker, so an unknown UNID/PSN is marked again.
+                if (!UNPSNFound0)
+                {
+                    EP0.SetError(UNPSNCB0, "Invalid UNID/PSN.");
+                    UNPSNCB0.BackColor = Color.Yellow;
+                }
             }
             bool found1 = false;
             string search1 = AllInOneCB0.Text;

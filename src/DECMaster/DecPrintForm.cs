@@ -254,8 +254,10 @@ namespace DECMaster
 	    {
 			// Mono draws a printed page in points (1/72 inch) where .NET draws in hundredths of an
 			// inch, which the coordinates here are; unscaled, the foot of the form falls off the page.
+			// Mono hands every page of a document the same Graphics, so the scale is set, not added to.
 			if (Type.GetType("Mono.Runtime") != null)
 			{
+				e.Graphics.ResetTransform();
 				e.Graphics.ScaleTransform(0.72f, 0.72f);
 			}
 			Rectangle printSpace = e.PageBounds;
@@ -264,9 +266,10 @@ namespace DECMaster
 			// and 30 from the bottom.
 			printSpace2 = new Rectangle(printSpace.X+10, e.PageBounds.Y + 10,e.PageBounds.Width-50, e.PageBounds.Height-40);
 			e.Graphics.DrawImage(this.DecForm0, printSpace2);
-			ntopm += 40;
-			nleftm += 30;
-			nbottomm += 40;
+			// Set from the margins, not added to, so that every page has the first page's offsets.
+			ntopm = topm - 370 + 40;
+			nleftm = leftm - 330 + 30;
+			nbottomm = 360 - bottomm + 40;
 			PrintParentEntry(e.Graphics);
 			int newStartSpot = PrintChildEntry(e.Graphics, this.NextChildToPrint, 21);
 			// Decrement the amount the child scanner has moved, so it continues where it left off.

@@ -330,8 +330,10 @@ namespace DECMaster
 		{
 			// Mono draws a printed page in points (1/72 inch) where .NET draws in hundredths of an
 			// inch, which the coordinates here are; unscaled, the foot of the form falls off the page.
+			// Mono hands every page of a document the same Graphics, so the scale is set, not added to.
 			if (Type.GetType("Mono.Runtime") != null)
 			{
+				e.Graphics.ResetTransform();
 				e.Graphics.ScaleTransform(0.72f, 0.72f);
 			}
 			//   This Rectangle will compute width of the page less the print margins.  Use the margins if

@@ -338,8 +338,10 @@ namespace DECMaster
         {
             // Mono draws a printed page in points (1/72 inch) where .NET draws in hundredths of an
             // inch, which the coordinates here are; unscaled, the foot of the form falls off the page.
+            // Mono hands every page of a document the same Graphics, so the scale is set, not added to.
             if (Type.GetType("Mono.Runtime") != null)
             {
+                e.Graphics.ResetTransform();
                 e.Graphics.ScaleTransform(0.72f, 0.72f);
             }
           
@@ -349,9 +351,10 @@ namespace DECMaster
             // Bounds of page
             Rectangle PageRect0 = e.PageBounds;
             Rectangle newRect = new Rectangle(PageRect0.X + 10, e.PageBounds.Y + 10, e.PageBounds.Width - 40, e.PageBounds.Height - 40);
-            ntopm = ntopm + 40;
-            nleftm = nleftm + 35;
-            nbottomm = nbottomm + 40;          
+            // Set from the margins, not added to, so that every page has the first page's offsets.
+            ntopm = topm - 370 + 40;
+            nleftm = leftm - 330 + 35;
+            nbottomm = 360 - bottomm + 40;
             PrintParentEntry(e.Graphics);
                         
             // A page holds 21 item rows. GetTotalPages divides by the same 21.

@@ -1004,11 +1004,13 @@ namespace DECMaster
 
             try
             {
-                foreach (DataRow DR1 in DT0.Rows)
+                // Only the entries of the declaration just written get their row, with no option
+                // set: the older version had none.
+                foreach (DataRow DR1 in DT0.Select("DecID=" + DecID0))
                 {
                     SQLString0 = new StringBuilder("INSERT INTO ").Append(TableName0).Append("PSNOptions");
                     SQLString0.Append("(RecordID, Mixture, Solution, Waste, Salvage, Molten) VALUES (");
-                    SQLString0.Append(DR1["RecordID"].ToString()).Append(",0,1,0,0,0);");
+                    SQLString0.Append(DR1["RecordID"].ToString()).Append(",0,0,0,0,0);");
                     GARDATRA_IN2.ExecuteSQLStatement(SQLString0.ToString(), CT0);
                 }
             }

@@ -212,6 +212,31 @@ namespace DECMaster
             }
         }
 
+        /// <summary>
+        /// F5 opens the SP/Var reference that the notice before printing points to: on a list the
+        /// whole reference, on an edit page the declaration's own, as the page's SP/VAR button does.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            TabPage Shown0 = DecTabControl0.SelectedTab;
+            if (keyData != Keys.F5 || DecTabControl0.TabPages.Contains(SPVarTab0)
+                || !(DecTabControl0.SelectedIndex <= 1 || Shown0 == NewDec1 || Shown0 == NewDec2 || Shown0 == NewDec3))
+            {
+                return base.ProcessCmdKey(ref msg, keyData);
+            }
+            if (DecTabControl0.SelectedIndex <= 1)
+            {
+                VarRef0.InitTreeNodes(DGL0);
+            }
+            else
+            {
+                VarRef0.InitTreeNodes(DGL0, ShownList().DP0);
+            }
+            DecTabControl0.TabPages.Add(SPVarTab0);
+            DecTabControl0.SelectedIndex = DecTabControl0.TabPages.Count - 1;
+            return true;
+        }
+
         private void DecTabControl0SelectedIndexChanged(object sender, EventArgs e)
         {
             int Shown0 = ShownTab0;

@@ -465,7 +465,8 @@ namespace GARDATRA
 		public override System.Data.IDbConnection SetConnection(string dbpath0)
 		{
 			dbpath = dbpath0;
-			dbconnection = new System.Data.SqlClient.SqlConnection(ReturnConnectionString(dbpath0));
+			// dbpath0 is the connection string, as in the SQLite, MySQL and Access classes
+			dbconnection = new System.Data.SqlClient.SqlConnection(dbpath0);
 			return dbconnection;
 		}
 		public override void CloseConnection()

@@ -262,7 +262,7 @@ namespace GARDATRA
 		private static void DeleteRow(string condition0, DataTable DT1)
 		{
 			string condition = condition0.ToUpper().Replace(" WHERE ", "");
-			DataRow[] DRRes = DT1.Select(condition.Replace("'", "''"));
+			DataRow[] DRRes = DT1.Select(condition);
 			for(int i = 0; i < DRRes.Length; i ++){
 				DT1.Rows.Remove(DRRes[i]);
 			}
@@ -283,7 +283,7 @@ namespace GARDATRA
 			string[] fields1 = repair1.Split(',');
 			string[] fields2;
 			
-			DataRow[] DRRes = DT1.Select(condition.Replace("'", "''"));
+			DataRow[] DRRes = DT1.Select(condition);
 			
 			if(DRRes.Length == 0)
 				return;

@@ -47,7 +47,10 @@ namespace DECMaster.Tests
         {
             using (new Workplace())
             {
-                Workplace.StoreDeclaration("Initech", "555-1",
+                // Entered by hand, as the class 7 entries of the list have no packing instruction.
+                DChild Manual0 = Workplace.Entry("UN2910", "Radioactive material, excepted package", "7", "", "", 1m, "kg");
+                Manual0.SetSkipValidate(1);
+                Workplace.StoreDeclaration("Initech", "555-1", Manual0,
                     Workplace.Entry("UN2915", "Radioactive material, Type A package", "7", "", "", 1m, "kg"),
                     Workplace.Entry("UN1845", "Dry ice", "9", "III", "954", 5m, "kg"),
                     Workplace.Entry("UN1090", "Acetone", "3", "II", "353", 1m, "L"));
@@ -55,12 +58,14 @@ namespace DECMaster.Tests
                 Assert.Equal(Color.Yellow, MF0.DEdit1.CBRadio0.BackColor);
 
                 MF0.DEdit1.CBRadio0.SelectedIndex = 1;
+                Assert.Equal(Color.Empty, RowColour(MF0, "UN2910"));
                 Assert.Equal(Color.Empty, RowColour(MF0, "UN2915"));
                 Assert.Equal(Color.Empty, RowColour(MF0, "UN1845"));
                 Assert.Equal(Color.Yellow, RowColour(MF0, "UN1090"));
                 Assert.True(MF0.DEdit1.CheckForErrors());
 
                 MF0.DEdit1.CBRadio0.SelectedIndex = 0;
+                Assert.Equal(Color.Yellow, RowColour(MF0, "UN2910"));
                 Assert.Equal(Color.Yellow, RowColour(MF0, "UN2915"));
                 Assert.Equal(Color.Empty, RowColour(MF0, "UN1845"));
                 Assert.Equal(Color.Empty, RowColour(MF0, "UN1090"));

@@ -57,8 +57,8 @@ namespace DECMaster.Tests
                 DB0.SetConnection("ORDERS");
                 Assert.Equal(2, DB0.GetDataSet("SELECT * FROM ORDERS").Tables[0].Rows.Count);
                 DB0.ExecuteSQLStatement("INSERT INTO ORDERS (ITEM, QTY) VALUES ('Jerrican', 4)");
-                DB0.ExecuteSQLStatement("UPDATE ORDERS SET QTY=9 WHERE OID=1");
-                DB0.ExecuteSQLStatement("DELETE FROM ORDERS WHERE OID=2");
+                DB0.ExecuteSQLStatement("UPDATE ORDERS SET QTY=9 WHERE ITEM='Drum'");
+                DB0.ExecuteSQLStatement("DELETE FROM ORDERS WHERE ITEM='Box'");
                 DB0.CloseConnection();
 
                 IXTADORDatabaseXML DB1 = new IXTADORDatabaseXML("ORDERS");

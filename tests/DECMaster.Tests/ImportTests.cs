@@ -39,6 +39,9 @@ namespace DECMaster.Tests
                     "'Montreal', 'London', -1, 0, 0, '', 0, '', -1, '+1 555 0100', 'J. Smith', 'Montreal', '2011-05-04', " +
                     "0, -1, 'Keep upright', -1, 0, 0, -1);" +
                     "INSERT INTO Declarations_Child VALUES (7, 'UN1090', 'Acetone', '3', 'II', '1 Fibreboard box x 5 L', '353', '');" +
+                    "INSERT INTO Declarations_Parent VALUES (6, 'Acme Chemicals Ltd', '176-5678', '', 'Umbrella Corp', " +
+                    "'Montreal', 'Paris', -1, 0, 0, '', 0, '', -1, '', '', '', '2010-06-01', 0, 0, '', -1, 0, 0, -1);" +
+                    "INSERT INTO Declarations_Child VALUES (6, 'UN1263', 'Paint', '3', 'II', '2 Fibreboard box x 4 L', '353', '');" +
                     "INSERT INTO Templates_Parent VALUES (3, 'Acme Chemicals Ltd', '', '', 'Initech', " +
                     "'Montreal', 'Paris', -1, 0, 0, '', 0, '', 0, '+1 555 0199', 'A. Lee', '', '2012-01-10', " +
                     "0, -1, '', -1, 0, 0, -1);" +
@@ -66,7 +69,7 @@ namespace DECMaster.Tests
                 ImportToSQLite.UpdateSettingsTable();
 
                 DParent Dec0 = new DParent("Declarations", "1");
-                Assert.Equal(1, Dec0.GetMainListByNames("ASC").Rows.Count);
+                Assert.Equal(2, Dec0.GetMainListByNames("ASC").Rows.Count);
                 Assert.Equal("Acme Chemicals Ltd", Dec0.GetShipper());
                 Assert.Equal("176-1234", Dec0.GetAirWayBillNo());
                 Assert.Equal("REF-9", Dec0.GetShipRefNum());
@@ -78,7 +81,7 @@ namespace DECMaster.Tests
                 Assert.Equal("Keep upright", Dec0.GetCustomText());
                 DChild Entry0 = (DChild)Assert.Single(Dec0.GetDGEntryArray());
                 Assert.Equal("UN1090", Entry0.GetUNID());
-                Assert.Equal("Acetone", Entry0.GetPSN());
+                Assert.Equal("Acetone", Entry0.GetPSNFormat());
                 Assert.Equal("II", Entry0.GetPG());
                 Assert.Equal(1, Entry0.GetQX());
                 Assert.Equal("Fibreboard box", Entry0.GetQPkg());
@@ -105,6 +108,10 @@ namespace DECMaster.Tests
                 {
                     Con0.Open();
                     Assert.Equal("DefaultUser", new SQLiteCommand("SELECT LoginID FROM Users WHERE UserID=1", Con0).ExecuteScalar());
+                    // One options row for each entry, of either declaration.
+                    Assert.Equal(2L, new SQLiteCommand("SELECT COUNT(*) FROM DeclarationsPSNOptions", Con0).ExecuteScalar());
+                    Assert.Equal(0L, new SQLiteCommand("SELECT COUNT(*) FROM DeclarationsChild WHERE RecordID NOT IN " +
+                        "(SELECT RecordID FROM DeclarationsPSNOptions)", Con0).ExecuteScalar());
                 }
 
                 File.Delete(Path.Combine(Source0, "Dec.mdb"));

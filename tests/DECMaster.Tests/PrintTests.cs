@@ -14,33 +14,58 @@ namespace DECMaster.Tests
     public class PrintTests
     {
         [Fact]
-        public void PrintOnTheListGivesAPdfOfTheDeclaration()
+        public void PrintOnTheListGivesAPdfOfTheDeclarationWithEveryPageAlike()
         {
             using (new Workplace())
             {
-                // Short enough to fit its box on the form, and not printed before.
+                // Short enough to fit its box on the form, and not printed before. Nine entries
+                // of three lines each fill a page and part of the next.
                 string Waybill0 = "PDF-" + DateTime.Now.Ticks % 1000000;
-                Workplace.StoreDeclaration("Globex Corp", Waybill0, Workplace.Acetone);
+                DChild[] Entries0 = Enumerable.Range(1, 9).Select(N0 => Workplace.Acetone[0]).ToArray();
+                foreach (DChild DC0 in Entries0)
+                    DC0.SetPSNExt("Drum " + Array.IndexOf(Entries0, DC0) + ": keep upright, away from all sources of heat");
+                Workplace.StoreDeclaration("Globex Corp", Waybill0, Entries0);
                 MainForm MF0 = Workplace.OpenMainForm();
 
-                Workplace.Find<Button>(MF0.DSelection0, "BPrintSettings0").PerformClick();
-                Assert.Same(MF0.PrintSettingsTab0, MF0.DecTabControl0.SelectedTab);
-                Workplace.Find<ComboBox>(MF0.DPrintSettings0, "CBPrinter0").SelectedItem = "PDF";
-                Workplace.Find<Button>(MF0.DPrintSettings0, "BSave0").PerformClick();
-                Assert.Equal(0, MF0.DecTabControl0.SelectedIndex);
-                Assert.Equal("PDF", new DSettings("1").GetPrinter());
+                for (int FormType0 = 0; FormType0 < 3; FormType0++)
+                {
+                    Workplace.Find<Button>(MF0.DSelection0, "BPrintSettings0").PerformClick();
+                    Assert.Same(MF0.PrintSettingsTab0, MF0.DecTabControl0.SelectedTab);
+                    Workplace.Find<ComboBox>(MF0.DPrintSettings0, "CBPrinter0").SelectedItem = "PDF";
+                    Workplace.Find<ComboBox>(MF0.DPrintSettings0, "CBFormType0").SelectedIndex = FormType0;
+                    Workplace.Find<Button>(MF0.DPrintSettings0, "BSave0").PerformClick();
+                    Assert.Equal(0, MF0.DecTabControl0.SelectedIndex);
+                    Assert.Equal("PDF", new DSettings("1").GetPrinter());
 
-                DateTime Start0 = DateTime.Now.AddSeconds(-1);
-                Workplace.Find<Button>(MF0.DSelection0, "BPrint0").PerformClick();
-                Assert.False(MF0.DecTabControl0.TabPages.Contains(MF0.PrintSettingsTab0));
+                    string[] Before0 = PdfFiles();
+                    Workplace.Find<Button>(MF0.DSelection0, "BPrint0").PerformClick();
+                    Assert.False(MF0.DecTabControl0.TabPages.Contains(MF0.PrintSettingsTab0));
 
-                // The queue writes the PDF a while after the job is sent. The foot of the form is
-                // on the page too.
-                Func<string, bool> Printed0 = Text0 => Text0.Contains(Waybill0 + "\n") && Text0.Contains("UN1090")
-                    && Text0.Contains("Emergency Contact No");
-                Workplace.PumpUntil(() => Printed0(PrintedSince(Start0)), 60);
+                    // The queue writes the PDF a while after the job is sent. The foot of the form
+                    // is on the page too, where the oldest layout has no label.
+                    Func<string, bool> Printed0 = Text0 => Text0.Contains(Waybill0 + "\n") && Text0.Contains("Drum 8")
+                        && (FormType0 == 2 || Text0.Contains("Emergency Contact No"));
+                    Workplace.PumpUntil(() => Printed0(PrintedSince(Before0, "")), 60);
+
+                    // The waybill heads both pages at the same place and size.
+                    string[] Pages0 = PrintedSince(Before0, "-bbox").Split(new[] { "<page " }, StringSplitOptions.None);
+                    Assert.Equal(3, Pages0.Length);
+                    Assert.Equal(WordBox(Pages0[1], Waybill0), WordBox(Pages0[2], Waybill0));
+                }
                 MF0.Close();
             }
+        }
+
+        /// <summary>
+        /// The left edge and height of a word in a page of pdftotext -bbox, in whole points.
+        /// </summary>
+        private static string WordBox(string Page0, string Word0)
+        {
+            System.Text.RegularExpressions.Match M0 = System.Text.RegularExpressions.Regex.Match(Page0,
+                "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\" xMax=\"[0-9.]+\" yMax=\"([0-9.]+)\">" + Word0 + "<");
+            Assert.True(M0.Success);
+            double Height0 = double.Parse(M0.Groups[3].Value) - double.Parse(M0.Groups[2].Value);
+            return Math.Round(double.Parse(M0.Groups[1].Value)) + " " + Math.Round(Height0);
         }
 
         [Fact]
@@ -65,18 +90,21 @@ namespace DECMaster.Tests
             }
         }
 
-        /// <summary>
-        /// The text of the PDFs the queue wrote since the given time.
-        /// </summary>
-        private static string PrintedSince(DateTime Start0)
+        private static string[] PdfFiles()
         {
             string Folder0 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-            if (!Directory.Exists(Folder0))
-                return "";
+            return Directory.Exists(Folder0) ? Directory.GetFiles(Folder0, "*.pdf") : new string[0];
+        }
+
+        /// <summary>
+        /// The text of the PDFs the queue wrote after the given ones, read with pdftotext's options.
+        /// </summary>
+        private static string PrintedSince(string[] Before0, string Options0)
+        {
             string Text0 = "";
-            foreach (string Pdf0 in Directory.GetFiles(Folder0, "*.pdf").Where(F0 => File.GetLastWriteTime(F0) >= Start0))
+            foreach (string Pdf0 in PdfFiles().Except(Before0))
             {
-                ProcessStartInfo PSI0 = new ProcessStartInfo("pdftotext", "\"" + Pdf0 + "\" -")
+                ProcessStartInfo PSI0 = new ProcessStartInfo("pdftotext", Options0 + " \"" + Pdf0 + "\" -")
                 {
                     RedirectStandardOutput = true,
                     UseShellExecute = false

@@ -67,11 +67,15 @@ namespace DECMaster.Tests
                 MF0.DecTabControl0.SelectedIndex = 3;
                 MF0.DEdit2.AddNewRecord();
                 ComboBox UNPSN0 = Workplace.Find<ComboBox>(MF0.DEditDG0, "UNPSNCB0");
-                foreach (DataRowView Row0 in UNPSN0.Items)
+                // Its only instruction is for cargo aircraft only, which makes the shipment so.
+                Workplace.Answering(DialogResult.OK, () =>
                 {
-                    if (Row0["Text"].ToString().Contains("(UN3480)"))
-                        UNPSN0.SelectedItem = Row0;
-                }
+                    foreach (DataRowView Row0 in UNPSN0.Items)
+                    {
+                        if (Row0["Text"].ToString().Contains("(UN3480)"))
+                            UNPSN0.SelectedItem = Row0;
+                    }
+                });
                 TabPage Page0 = MF0.DecTabControl0.TabPages[3];
                 Assert.Equal("Add Entry", Page0.Text);
 

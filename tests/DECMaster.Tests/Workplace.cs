@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DECMaster;
 using Xunit;
@@ -103,6 +105,35 @@ namespace DECMaster.Tests
                 System.Threading.Thread.Sleep(50);
             }
             Assert.True(Done0());
+        }
+
+        /// <summary>
+        /// Runs the action, answering each message box that it shows with the given button, as a
+        /// user would; returns the last box's message, "" when none showed. Mono's box keeps its
+        /// message in the field msgbox_text.
+        /// </summary>
+        public static string Answering(DialogResult Answer0, Action Act0)
+        {
+            string Message0 = "";
+            Timer Timer0 = new Timer { Interval = 100 };
+            Timer0.Tick += (Sender0, E0) =>
+            {
+                foreach (Form Box0 in Application.OpenForms.Cast<Form>().Where(F0 => F0.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Message0 = (string)Box0.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Box0);
+                    Box0.DialogResult = Answer0;
+                }
+            };
+            Timer0.Start();
+            try
+            {
+                Act0();
+            }
+            finally
+            {
+                Timer0.Dispose();
+            }
+            return Message0;
         }
 
         public static T Find<T>(Control Parent0, string Name0) where T : Control
