@@ -349,6 +349,12 @@ namespace DECMaster
                 LoadDG = false;
                 return;
             }
+            // Cleared by a fill routine, which sets the list fields itself: refilling here would
+            // load the line as an edit, and a new line's save would then replace another.
+            if (LoadDG)
+            {
+                return;
+            }
             string Warning0 = "Warning!!! Disabling Compliance Checks is unsafe and is reserved for special cases.  e.g. (Military, Competent Authority Approval).\n\n" +
                 "Enabling this setting may put shipments out of compliance with the Dangerous Goods Regulations";
             if (UNIDPSNManualCheckBox0.Checked)

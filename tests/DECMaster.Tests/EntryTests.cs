@@ -1,4 +1,7 @@
+using System;
 using System.Data;
+using System.Data.SQLite;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using DECMaster;
@@ -23,6 +26,46 @@ namespace DECMaster.Tests
         private static void Choose(ComboBox Box0, string Text0)
         {
             Box0.SelectedItem = Box0.Items.Cast<DataRowView>().First(Row0 => Row0["Text"].ToString().StartsWith(Text0));
+        }
+
+        [Fact]
+        public void EntryByHandThenOneFromTheListAreStoredAsTwoLines()
+        {
+            using (new Workplace())
+            {
+                MainForm MF0 = AddEntry();
+                // By hand, once the warning that the checks are off is answered.
+                Workplace.Answering(DialogResult.Yes, () => Workplace.Find<CheckBox>(MF0.DEditDG0, "UNIDPSNManualCheckBox0").Checked = true);
+                Workplace.Find<ComboBox>(MF0.DEditDG0, "UNPSNCB0").Text = "UN1993 Flammable liquid, n.o.s. (Toluene)";
+                Workplace.Find<ComboBox>(MF0.DEditDG0, "ClassDivisionCB0").Text = "3";
+                // Text typed in the extension field refreshes the preview, which the save reads.
+                Workplace.Find<TextBox>(MF0.DEditDG0, "SeqExtTB0").Text = "RQ";
+                Workplace.Find<Button>(MF0.DEditDG0, "BSave0").PerformClick();
+
+                MF0.DEdit2.AddNewRecord();
+                Choose(Workplace.Find<ComboBox>(MF0.DEditDG0, "UNPSNCB0"), "Paint (UN1263)");
+                Choose(Workplace.Find<ComboBox>(MF0.DEditDG0, "PackingGroupCB0"), "II");
+                Choose(Workplace.Find<ComboBox>(MF0.DEditDG0, "PackTypeCB0"), "Drum, steel");
+                Workplace.Find<NumericUpDown>(MF0.DEditDG0, "PackQtyNB0").Value = 2;
+                Workplace.Find<NumericUpDown>(MF0.DEditDG0, "QtyPackNB0").Value = 4;
+                Workplace.Find<Button>(MF0.DEditDG0, "BSave0").PerformClick();
+
+                Assert.Equal(2, MF0.DEdit2.DGDGL0.Rows.Count);
+                using (SQLiteConnection Con0 = new SQLiteConnection("Data Source=DEC.db3;"))
+                {
+                    Con0.Open();
+                    SQLiteDataReader Row0 = new SQLiteCommand("SELECT UNID, PSN, PSNExt, SkipValidate FROM DeclarationsChild " +
+                        "ORDER BY RecordID", Con0).ExecuteReader();
+                    Assert.True(Row0.Read());
+                    Assert.Equal("UN1993 Flammable liquid, n.o.s. (Toluene) RQ 1", string.Join(" ", Enumerable.Range(0, 4).Select(I0 => Row0.GetValue(I0))));
+                    Row0 = new SQLiteCommand("SELECT UNID, PG, PI, QX, QPkg, Qty, QUnit FROM DeclarationsChild " +
+                        "WHERE SkipValidate=0", Con0).ExecuteReader();
+                    Assert.True(Row0.Read());
+                    Assert.Equal("UN1263 II 353 2 Drum, steel, non-removable head (1A1) 4 L", string.Join(" ",
+                        Enumerable.Range(0, 7).Select(I0 => Convert.ToString(Row0.GetValue(I0), CultureInfo.InvariantCulture))));
+                }
+                MF0.Close();
+            }
         }
 
         [Fact]
