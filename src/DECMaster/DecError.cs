@@ -51,7 +51,7 @@ namespace DECMaster
             Controls.Add(BClose0);
             Name = "DecError";
             StartPosition = FormStartPosition.CenterParent;
-            Text = "DEC Master - Error";
+            Text = "Shipper's Declaration for Dangerous Goods - Error";
             ResumeLayout(false);
             PerformLayout();
         }

@@ -464,7 +464,7 @@ namespace DECMaster
             MainMenuStrip = MenuStrip0;
             Name = "MainForm";
             StartPosition = FormStartPosition.CenterScreen;
-            Text = "DEC Master " + DSettings.CurrentIATAVer0;
+            Text = "Shipper's Declaration for Dangerous Goods " + DSettings.CurrentIATAVer0;
             MenuStrip0.ResumeLayout(false);
             MenuStrip0.PerformLayout();
             DecTabControl0.ResumeLayout(false);

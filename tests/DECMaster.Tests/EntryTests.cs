@@ -16,16 +16,9 @@ namespace DECMaster.Tests
     {
         private static MainForm AddEntry()
         {
-            MainForm MF0 = Workplace.OpenMainForm();
-            MF0.addDeclarationToolStripMenuItem.PerformClick();
-            MF0.DecTabControl0.SelectedIndex = 3;
+            MainForm MF0 = Workplace.AddDeclaration("176-0001");
             MF0.DEdit2.AddNewRecord();
             return MF0;
-        }
-
-        private static void Choose(ComboBox Box0, string Text0)
-        {
-            Box0.SelectedItem = Box0.Items.Cast<DataRowView>().First(Row0 => Row0["Text"].ToString().StartsWith(Text0));
         }
 
         [Fact]
@@ -43,9 +36,9 @@ namespace DECMaster.Tests
                 Workplace.Find<Button>(MF0.DEditDG0, "BSave0").PerformClick();
 
                 MF0.DEdit2.AddNewRecord();
-                Choose(Workplace.Find<ComboBox>(MF0.DEditDG0, "UNPSNCB0"), "Paint (UN1263)");
-                Choose(Workplace.Find<ComboBox>(MF0.DEditDG0, "PackingGroupCB0"), "II");
-                Choose(Workplace.Find<ComboBox>(MF0.DEditDG0, "PackTypeCB0"), "Drum, steel");
+                Workplace.Choose(Workplace.Find<ComboBox>(MF0.DEditDG0, "UNPSNCB0"), "Paint (UN1263)");
+                Workplace.Choose(Workplace.Find<ComboBox>(MF0.DEditDG0, "PackingGroupCB0"), "II");
+                Workplace.Choose(Workplace.Find<ComboBox>(MF0.DEditDG0, "PackTypeCB0"), "Drum, steel");
                 Workplace.Find<NumericUpDown>(MF0.DEditDG0, "PackQtyNB0").Value = 2;
                 Workplace.Find<NumericUpDown>(MF0.DEditDG0, "QtyPackNB0").Value = 4;
                 Workplace.Find<Button>(MF0.DEditDG0, "BSave0").PerformClick();
@@ -91,17 +84,17 @@ namespace DECMaster.Tests
             {
                 MainForm MF0 = AddEntry();
                 // Paint, packing group I: its limited-quantity instruction is forbidden.
-                Choose(Workplace.Find<ComboBox>(MF0.DEditDG0, "UNPSNCB0"), "Paint (UN1263)");
+                Workplace.Choose(Workplace.Find<ComboBox>(MF0.DEditDG0, "UNPSNCB0"), "Paint (UN1263)");
                 ComboBox PG0 = Workplace.Find<ComboBox>(MF0.DEditDG0, "PackingGroupCB0");
                 ComboBox PI0 = Workplace.Find<ComboBox>(MF0.DEditDG0, "PICB0");
-                Choose(PG0, "II");
-                Choose(PG0, "I");
+                Workplace.Choose(PG0, "II");
+                Workplace.Choose(PG0, "I");
                 Assert.Equal("I", PG0.Text);
                 Assert.Equal("351", PI0.Text);
                 Assert.Equal(0, MF0.DEdit1.CBCargoOnly0.SelectedIndex);
 
                 Assert.StartsWith("Selecting a cargo only packing instruction", Workplace.Answering(DialogResult.OK,
-                    () => Choose(PI0, "361")));
+                    () => Workplace.Choose(PI0, "361")));
                 Assert.Equal(1, MF0.DEdit1.CBCargoOnly0.SelectedIndex);
                 MF0.Close();
             }

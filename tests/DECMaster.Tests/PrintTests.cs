@@ -33,12 +33,14 @@ namespace DECMaster.Tests
                     Assert.Same(MF0.PrintSettingsTab0, MF0.DecTabControl0.SelectedTab);
                     Workplace.Find<ComboBox>(MF0.DPrintSettings0, "CBPrinter0").SelectedItem = "PDF";
                     Workplace.Find<ComboBox>(MF0.DPrintSettings0, "CBFormType0").SelectedIndex = FormType0;
+                    Workplace.Find<CheckBox>(MF0.DPrintSettings0, "CBSPVarNotify0").Checked = true;
                     Workplace.Find<Button>(MF0.DPrintSettings0, "BSave0").PerformClick();
                     Assert.Equal(0, MF0.DecTabControl0.SelectedIndex);
                     Assert.Equal("PDF", new DSettings("1").GetPrinter());
 
                     string[] Before0 = PdfFiles();
-                    Workplace.Find<Button>(MF0.DSelection0, "BPrint0").PerformClick();
+                    // No provision or variation applies to acetone, so no notice comes first.
+                    Assert.Equal("", Workplace.Answering(DialogResult.OK, Workplace.Find<Button>(MF0.DSelection0, "BPrint0").PerformClick));
                     Assert.False(MF0.DecTabControl0.TabPages.Contains(MF0.PrintSettingsTab0));
 
                     // The queue writes the PDF a while after the job is sent. The foot of the form
@@ -90,7 +92,37 @@ namespace DECMaster.Tests
             }
         }
 
-        private static string[] PdfFiles()
+        [Fact]
+        public void PrintSettingsSavedAreReadBackAfterARestart()
+        {
+            using (new Workplace())
+            {
+                MainForm MF0 = Workplace.OpenMainForm();
+                Workplace.Find<Button>(MF0.DSelection0, "BPrintSettings0").PerformClick();
+                string[] Boxes0 = { "NTop0", "NBottom0", "NLeft0", "NRight0", "NCopies0" };
+                decimal[] Values0 = { 380, 350, 320, 340, 2 };
+                for (int i = 0; i < Boxes0.Length; i++)
+                    Workplace.Find<NumericUpDown>(MF0.DPrintSettings0, Boxes0[i]).Value = Values0[i];
+                Workplace.Find<ComboBox>(MF0.DPrintSettings0, "CBPrinter0").SelectedItem = "PDF";
+                Workplace.Find<ComboBox>(MF0.DPrintSettings0, "CBFormType0").SelectedIndex = 2;
+                Workplace.Find<CheckBox>(MF0.DPrintSettings0, "CBShowLogo0").Checked = false;
+                Workplace.Find<CheckBox>(MF0.DPrintSettings0, "CBSPVarNotify0").Checked = true;
+                Workplace.Find<Button>(MF0.DPrintSettings0, "BSave0").PerformClick();
+                MF0.Close();
+
+                MF0 = Workplace.OpenMainForm();
+                Assert.True(MF0.ShowSPVarNotify0);
+                Workplace.Find<Button>(MF0.DSelection0, "BPrintSettings0").PerformClick();
+                Assert.Equal(Values0, Boxes0.Select(Box0 => Workplace.Find<NumericUpDown>(MF0.DPrintSettings0, Box0).Value));
+                Assert.Equal("PDF", Workplace.Find<ComboBox>(MF0.DPrintSettings0, "CBPrinter0").Text);
+                Assert.Equal(2, Workplace.Find<ComboBox>(MF0.DPrintSettings0, "CBFormType0").SelectedIndex);
+                Assert.False(Workplace.Find<CheckBox>(MF0.DPrintSettings0, "CBShowLogo0").Checked);
+                Assert.True(Workplace.Find<CheckBox>(MF0.DPrintSettings0, "CBSPVarNotify0").Checked);
+                MF0.Close();
+            }
+        }
+
+        internal static string[] PdfFiles()
         {
             string Folder0 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             return Directory.Exists(Folder0) ? Directory.GetFiles(Folder0, "*.pdf") : new string[0];
@@ -99,7 +131,7 @@ namespace DECMaster.Tests
         /// <summary>
         /// The text of the PDFs the queue wrote after the given ones, read with pdftotext's options.
         /// </summary>
-        private static string PrintedSince(string[] Before0, string Options0)
+        internal static string PrintedSince(string[] Before0, string Options0)
         {
             string Text0 = "";
             foreach (string Pdf0 in PdfFiles().Except(Before0))

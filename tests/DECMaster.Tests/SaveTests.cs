@@ -13,16 +13,10 @@ namespace DECMaster.Tests
         {
             using (new Workplace())
             {
-                MainForm MF0 = Workplace.OpenMainForm();
-                MF0.addDeclarationToolStripMenuItem.PerformClick();
+                MainForm MF0 = Workplace.AddDeclaration("123-45678901");
                 Assert.Equal(5, MF0.DecTabControl0.TabPages.Count);
-                MF0.DEdit1.TShipper0.Text = "Acme Chemicals Ltd";
-                MF0.DEdit1.TConsignee0.Text = "Globex Corp";
-                MF0.DEdit1.TAirWaybill0.Text = "123-45678901";
-                MF0.DEdit1.TDepartAir0.Text = "YUL";
 
                 // Part 2: the entry editor opens on the first of the list, Acetone (UN1090), 353.
-                MF0.DecTabControl0.SelectedIndex = 3;
                 MF0.DEdit2.AddNewRecord();
                 Workplace.Find<Button>(MF0.DEditDG0, "BSave0").PerformClick();
                 Assert.Equal(1, MF0.DEdit2.DGDGL0.Rows.Count);
@@ -59,9 +53,7 @@ namespace DECMaster.Tests
         {
             using (new Workplace())
             {
-                MainForm MF0 = Workplace.OpenMainForm();
-                MF0.addDeclarationToolStripMenuItem.PerformClick();
-                MF0.DecTabControl0.SelectedIndex = 3;
+                MainForm MF0 = Workplace.AddDeclaration("123-45678901");
                 MF0.DEdit2.AddNewRecord();
                 // The entry editor writes the entry at once, under DecID 0 until the declaration
                 // is saved.

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DECMaster;
@@ -46,6 +47,50 @@ namespace DECMaster.Tests
                 Assert.Equal("Declarations", MF0.DecTabControl0.TabPages[0].Text);
                 Assert.Equal(Battery0, MF0.DSelection0.LBDec0.SelectedValue);
                 Assert.Equal("222-2", MF0.DSelection0.LAirwayBill1.Text);
+                MF0.Close();
+            }
+        }
+
+        /// <summary>
+        /// The texts of the leaves under a root of the reference page's tree.
+        /// </summary>
+        private static string[] Leaves(MainForm MF0, string Root0)
+        {
+            TreeView Tree0 = Workplace.Find<TreeView>(MF0.VarRef0, "VarTree");
+            TreeNode Node0 = Tree0.Nodes.Cast<TreeNode>().First(N0 => N0.Text == Root0);
+            return Node0.Nodes.Cast<TreeNode>().SelectMany(N0 => N0.Nodes.Count == 0 ? new[] { N0 } : N0.Nodes.Cast<TreeNode>())
+                .Select(N0 => N0.Text).ToArray();
+        }
+
+        private static void PressF5(MainForm MF0)
+        {
+            Message Key0 = new Message();
+            typeof(MainForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(MF0, new object[] { Key0, Keys.F5 });
+            Assert.Same(MF0.SPVarTab0, MF0.DecTabControl0.SelectedTab);
+        }
+
+        [Fact]
+        public void F5OpensTheWholeReferenceOnTheListAndTheDeclarationsOwnOnItsPages()
+        {
+            using (new Workplace())
+            {
+                Workplace.StoreDeclaration("Globex Corp", "111-1",
+                    Workplace.Entry("UN3480", "Lithium ion batteries", "9", "", "965", 10m, "kg"),
+                    Workplace.Entry("UN1263", "Paint", "3", "III", "355", 1m, "L"));
+                MainForm MF0 = Workplace.OpenMainForm();
+                PressF5(MF0);
+                Assert.Equal(new[] { "A154", "A48", "A88" }, Leaves(MF0, "Special Provisions"));
+                Assert.Equal(new[] { "USG-04", "USG-13" }, Leaves(MF0, "State Variations"));
+
+                MF0.DecTabControl0.SelectedIndex = 0;
+                MF0.reviewDeclarationToolStripMenuItem.PerformClick();
+                MF0.DecTabControl0.SelectedIndex = 3;
+                PressF5(MF0);
+                // The lithium batteries' column of special provisions, whether or not the sample's
+                // SP table has their text.
+                Assert.Equal(new[] { "A154", "A164", "A183", "A201", "A88", "A99" }, Leaves(MF0, "Special Provisions"));
+                Assert.Equal(new[] { "USG-04", "USG-13" }, Leaves(MF0, "State Variations"));
                 MF0.Close();
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -79,6 +80,29 @@ namespace DECMaster.Tests
         public static DChild[] Acetone { get { return new[] { Entry("UN1090", "Acetone", "3", "II", "353", 1m, "L") }; } }
 
         /// <summary>
+        /// A new declaration from the Declarations menu, with what Part 1 needs, open on Part 2.
+        /// </summary>
+        public static MainForm AddDeclaration(string Waybill0)
+        {
+            MainForm MF0 = OpenMainForm();
+            MF0.addDeclarationToolStripMenuItem.PerformClick();
+            MF0.DEdit1.TShipper0.Text = "Acme Chemicals Ltd";
+            MF0.DEdit1.TConsignee0.Text = "Globex Corp";
+            MF0.DEdit1.TAirWaybill0.Text = Waybill0;
+            MF0.DEdit1.TDepartAir0.Text = "YUL";
+            MF0.DecTabControl0.SelectedIndex = 3;
+            return MF0;
+        }
+
+        /// <summary>
+        /// Raises a control's Click, as a mouse click on it does.
+        /// </summary>
+        public static void Click(Control Control0)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Control0, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
         /// Opens the stored declaration with Review, then shows the list again with the edit pages
         /// left open, as a check run from a combo box on page 0 or 1 shows no message box.
         /// </summary>
@@ -134,6 +158,14 @@ namespace DECMaster.Tests
                 Timer0.Dispose();
             }
             return Message0;
+        }
+
+        /// <summary>
+        /// Selects the first item of a bound list whose text starts with the given text.
+        /// </summary>
+        public static void Choose(ComboBox Box0, string Text0)
+        {
+            Box0.SelectedItem = Box0.Items.Cast<DataRowView>().First(Row0 => Row0["Text"].ToString().StartsWith(Text0));
         }
 
         public static T Find<T>(Control Parent0, string Name0) where T : Control
