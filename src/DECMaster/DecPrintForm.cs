@@ -240,11 +240,12 @@ namespace DECMaster
 			// GetTotalPages walks every entry with GetNextDGEntry and then resets DGIndex0, so it
 			// has to run before printing starts.
 			TotalPages = GetTotalPages(addtobottom);
-			// The offsets are relative to the defaults, so with topm 370, bottomm 360 and leftm
-			// 330 all three are 0. A larger bottomm gives a smaller nbottomm.
-			ntopm = topm-370;
-			nbottomm = 360 - bottomm;
-			nleftm = leftm-330;
+			// The offsets are relative to the defaults, plus the form's fixed inset of 40, 40 and
+			// 30, so with topm 370, bottomm 360 and leftm 330 they are the inset alone. A larger
+			// bottomm gives a smaller nbottomm. Every page is drawn at these offsets.
+			ntopm = topm-370 + 40;
+			nbottomm = 360 - bottomm + 40;
+			nleftm = leftm-330 + 30;
 
 			this.printDoc.PrintPage += new PrintPageEventHandler(printDoc_PrintPage);
 			printDoc.Print();
@@ -266,10 +267,6 @@ namespace DECMaster
 			// and 30 from the bottom.
 			printSpace2 = new Rectangle(printSpace.X+10, e.PageBounds.Y + 10,e.PageBounds.Width-50, e.PageBounds.Height-40);
 			e.Graphics.DrawImage(this.DecForm0, printSpace2);
-			// Set from the margins, not added to, so that every page has the first page's offsets.
-			ntopm = topm - 370 + 40;
-			nleftm = leftm - 330 + 30;
-			nbottomm = 360 - bottomm + 40;
 			PrintParentEntry(e.Graphics);
 			int newStartSpot = PrintChildEntry(e.Graphics, this.NextChildToPrint, 21);
 			// Decrement the amount the child scanner has moved, so it continues where it left off.

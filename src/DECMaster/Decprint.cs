@@ -309,9 +309,9 @@ namespace DECMaster
 
 
         /// <summary>
-        /// Offsets are relative to the defaults. A top margin of 380 gives ntopm 10, moving
-        /// everything down 10. A bottom margin of 370 gives nbottomm -10, moving the footer up. A
-        /// left margin of 320 gives nleftm -10.
+        /// Offsets are relative to the defaults, plus the form's fixed inset of 40, 40 and 35. A
+        /// top margin of 380 moves everything down 10. A bottom margin of 370 moves the footer up
+        /// 10. A left margin of 320 moves everything left 10. Every page is drawn at these offsets.
         /// </summary>
         public void PrintDecNormal()
         {
@@ -324,9 +324,9 @@ namespace DECMaster
             // then resets it.
             TotalPages = GetTotalPages(AdditionalRowsForSpecialFeatures);
 
-            ntopm = topm - 370;
-            nbottomm = 360 - bottomm;
-            nleftm = leftm - 330;
+            ntopm = topm - 370 + 40;
+            nbottomm = 360 - bottomm + 40;
+            nleftm = leftm - 330 + 35;
 
             printDoc.PrintPage += new PrintPageEventHandler(printDoc_PrintPage);
 
@@ -351,10 +351,6 @@ namespace DECMaster
             // Bounds of page
             Rectangle PageRect0 = e.PageBounds;
             Rectangle newRect = new Rectangle(PageRect0.X + 10, e.PageBounds.Y + 10, e.PageBounds.Width - 40, e.PageBounds.Height - 40);
-            // Set from the margins, not added to, so that every page has the first page's offsets.
-            ntopm = topm - 370 + 40;
-            nleftm = leftm - 330 + 35;
-            nbottomm = 360 - bottomm + 40;
             PrintParentEntry(e.Graphics);
                         
             // A page holds 21 item rows. GetTotalPages divides by the same 21.

@@ -219,12 +219,13 @@ namespace DECMaster
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             TabPage Shown0 = DecTabControl0.SelectedTab;
+            bool List0 = DecTabControl0.SelectedIndex <= 1;
             if (keyData != Keys.F5 || DecTabControl0.TabPages.Contains(SPVarTab0)
-                || !(DecTabControl0.SelectedIndex <= 1 || Shown0 == NewDec1 || Shown0 == NewDec2 || Shown0 == NewDec3))
+                || !(List0 || Shown0 == NewDec1 || Shown0 == NewDec2 || Shown0 == NewDec3))
             {
                 return base.ProcessCmdKey(ref msg, keyData);
             }
-            if (DecTabControl0.SelectedIndex <= 1)
+            if (List0)
             {
                 VarRef0.InitTreeNodes(DGL0);
             }
