@@ -577,7 +577,7 @@ namespace GARDATRA
 		{
 			// query0 is a DataTable filter expression, not a SQL statement. Only the first
 			// matching row is read.
-			DataRow[] DRRes = DT1.Select(query0.Replace("'","''"));
+			DataRow[] DRRes = DT1.Select(query0);
 			if(DRRes.Length>0)
 				return DRRes[0][FieldName0].ToString();
 			return "";

@@ -65,8 +65,8 @@ namespace DECMaster.Tests
                 DB1.SetConnection("ORDERS");
                 DataTable DT1 = DB1.GetDataSet("SELECT * FROM ORDERS").Tables[0];
                 Assert.Equal(2, DT1.Rows.Count);
-                Assert.Equal("9", DB1.Return1Record("OID=1", "QTY"));
-                Assert.False(DB1.RecordExists("OID=2", "ITEM"));
+                Assert.Equal("9", DB1.Return1Record("ITEM='Drum'", "QTY"));
+                Assert.False(DB1.RecordExists("ITEM='Box'", "ITEM"));
                 Assert.Equal("Jerrican", DB1.Return1Record("OID=3", "ITEM"));
                 Assert.Equal("4", DB1.Return1Record("OID=3", "QTY"));
             }
