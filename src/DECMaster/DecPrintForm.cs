@@ -253,14 +253,7 @@ namespace DECMaster
 		
 	    private void printDoc_PrintPage(object sender, PrintPageEventArgs e)
 	    {
-			// Mono draws a printed page in points (1/72 inch) where .NET draws in hundredths of an
-			// inch, which the coordinates here are; unscaled, the foot of the form falls off the page.
-			// Mono hands every page of a document the same Graphics, so the scale is set, not added to.
-			if (Type.GetType("Mono.Runtime") != null)
-			{
-				e.Graphics.ResetTransform();
-				e.Graphics.ScaleTransform(0.72f, 0.72f);
-			}
+			DecPrint.ScaleForMono(e.Graphics);
 			Rectangle printSpace = e.PageBounds;
 			Rectangle printSpace2;
 			// The form image is inset 10 units from the top left of the page and 40 from the right

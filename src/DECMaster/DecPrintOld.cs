@@ -328,14 +328,7 @@ namespace DECMaster
 
 		private void printDoc_PrintPage(object sender, PrintPageEventArgs e)
 		{
-			// Mono draws a printed page in points (1/72 inch) where .NET draws in hundredths of an
-			// inch, which the coordinates here are; unscaled, the foot of the form falls off the page.
-			// Mono hands every page of a document the same Graphics, so the scale is set, not added to.
-			if (Type.GetType("Mono.Runtime") != null)
-			{
-				e.Graphics.ResetTransform();
-				e.Graphics.ScaleTransform(0.72f, 0.72f);
-			}
+			DecPrint.ScaleForMono(e.Graphics);
 			//   This Rectangle will compute width of the page less the print margins.  Use the margins if
 			// you need the absolute bounderies of the page just add.  OOps this means that you would also of
 			// course want to change the 25's to 50's in x and y's and width and heights.

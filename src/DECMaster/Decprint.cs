@@ -334,16 +334,24 @@ namespace DECMaster
             printDoc.Print();
         }
 
-        private void printDoc_PrintPage(System.Object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        /// <summary>
+        /// Mono draws a printed page in points (1/72 inch) where .NET draws in hundredths of an
+        /// inch, which the print classes' coordinates are; unscaled, the foot of the form falls off
+        /// the page. Mono hands every page of a document the same Graphics, so the scale is set, not
+        /// added to.
+        /// </summary>
+        internal static void ScaleForMono(Graphics G0)
         {
-            // Mono draws a printed page in points (1/72 inch) where .NET draws in hundredths of an
-            // inch, which the coordinates here are; unscaled, the foot of the form falls off the page.
-            // Mono hands every page of a document the same Graphics, so the scale is set, not added to.
             if (Type.GetType("Mono.Runtime") != null)
             {
-                e.Graphics.ResetTransform();
-                e.Graphics.ScaleTransform(0.72f, 0.72f);
+                G0.ResetTransform();
+                G0.ScaleTransform(0.72f, 0.72f);
             }
+        }
+
+        private void printDoc_PrintPage(System.Object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            ScaleForMono(e.Graphics);
           
 
             int PCEI0 = 0;
