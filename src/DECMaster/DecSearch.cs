@@ -220,7 +220,7 @@ namespace DECMaster
             return DTU0;
         }
         
-        private void BCancel0_Click(Object sender, EventArgs e)
+        internal void BCancel0_Click(Object sender, EventArgs e)
         {
             // CancelAsync needs WorkerSupportsCancellation, which the designer sets to true.
             BGWSearch0.CancelAsync();

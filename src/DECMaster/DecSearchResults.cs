@@ -89,21 +89,12 @@ namespace DECMaster
         }
 
         /// <summary>
-        /// As DecSearch's Cancel: the list goes back on its tab under its own title.
+        /// As DecSearch's Cancel, which puts the list back on its tab under its own title in place
+        /// of whatever control the tab shows; its search has finished, so there is nothing to stop.
         /// </summary>
         private void BCancel0Click(object sender, EventArgs e)
         {
-            MF0.DecTabControl0.TabPages[MF0.DecTabControl0.SelectedIndex].Controls.RemoveAt(0);
-            if (MF0.DecTabControl0.SelectedIndex == 0)
-            {
-                MF0.DecTabControl0.TabPages[0].Controls.Add(MF0.DSelection0);
-                MF0.DecTabControl0.TabPages[0].Text = "Declarations";
-            }
-            else
-            {
-                MF0.DecTabControl0.TabPages[1].Controls.Add(MF0.DSelection1);
-                MF0.DecTabControl0.TabPages[1].Text = "Templates";
-            }
+            DSearch0.BCancel0_Click(sender, e);
         }
 
         #region WinForm Designer
