@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Data.OleDb;
 using System.IO;
+using System.Text.RegularExpressions;
 
 
 namespace GARDATRA
@@ -88,17 +89,8 @@ namespace GARDATRA
         /// <returns></returns>
         public static bool ValidateQuery(string query0)
         {
-            if (query0.ToUpper().IndexOf(" DELETE ") != -1)
-            {
-                return false;
-            }
-
-            if (query0.ToUpper().IndexOf(" INSERT ") != -1)
-            {
-                return false;
-            }
-
-            if (query0.ToUpper().IndexOf(" UPDATE ") != -1)
+            // a change keyword counts as a whole word wherever it stands: first, or beside a line break
+            if (Regex.IsMatch(query0, @"\b(DELETE|INSERT|UPDATE|DROP|ALTER|REPLACE\s+INTO)\b", RegexOptions.IgnoreCase))
             {
                 return false;
             }

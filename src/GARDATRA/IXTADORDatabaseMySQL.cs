@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using MySql.Data.MySqlClient;
 using System.IO;
+using System.Text.RegularExpressions;
 
 
 namespace GARDATRA
@@ -88,17 +89,8 @@ namespace GARDATRA
         /// <returns></returns>
         public static bool ValidateQuery(string query0)
         {
-            if (query0.ToUpper().IndexOf(" DELETE ") != -1)
-            {
-                return false;
-            }
-
-            if (query0.ToUpper().IndexOf(" INSERT ") != -1)
-            {
-                return false;
-            }
-
-            if (query0.ToUpper().IndexOf(" UPDATE ") != -1)
+            // a change keyword counts as a whole word wherever it stands: first, or beside a line break
+            if (Regex.IsMatch(query0, @"\b(DELETE|INSERT|UPDATE|DROP|ALTER|REPLACE\s+INTO)\b", RegexOptions.IgnoreCase))
             {
                 return false;
             }
@@ -180,8 +172,17 @@ namespace GARDATRA
         {
             MySqlCommand cmd = new MySqlCommand(command0, dbconnection0);
 
-            cmd.Connection.Open();
+            // a connection opened here is closed here again; an open one is the caller's to close
+            bool opened0 = cmd.Connection.State != ConnectionState.Open;
+            if (opened0)
+            {
+                cmd.Connection.Open();
+            }
             cmd.ExecuteNonQuery();
+            if (opened0)
+            {
+                cmd.Connection.Close();
+            }
         }
 
         public static void ExecuteSQLStatement(string command0, MySqlConnection dbconnection0, MySqlTransaction transaction0)

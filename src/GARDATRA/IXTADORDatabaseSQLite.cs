@@ -9,6 +9,7 @@ namespace GARDATRA
 	using System.Collections;
 	using System.Data;
 	using System.Data.Common;
+	using System.Text.RegularExpressions;
 
 	public class IXTADORDatabaseSQLite:IXTADORDatabaseNULL
 	{
@@ -60,14 +61,8 @@ namespace GARDATRA
 		// query blacklisted
 		public static bool ValidateQuery(string query0)
 		{
-			// check delete statements
-			if (query0.ToUpper().IndexOf(" DELETE ") != -1)
-				return false;
-			// check insert
-			if (query0.ToUpper().IndexOf(" INSERT ") != -1)
-				return false;
-			// check update
-			if (query0.ToUpper().IndexOf(" UPDATE ") != -1)
+			// check change statements: a keyword counts as a whole word, first or beside a line break
+			if (Regex.IsMatch(query0, @"\b(DELETE|INSERT|UPDATE|DROP|ALTER|REPLACE\s+INTO)\b", RegexOptions.IgnoreCase))
 				return false;
 			// check wildcard
 			if (query0.ToUpper().IndexOf("%") != -1)
@@ -277,10 +272,10 @@ namespace GARDATRA
 			DataTable dt = GetDataSet(query0,dbconnection0).Tables[0] ;
 			// check if table is null 
 			if (dt == null) return 0;
-			// create new array lists
-			dbstructure0 = new ArrayList();
-			dbtype0 = new ArrayList();
-			dbdata0 = new ArrayList();
+			// empty the caller's array lists, which receive the result; a null one is made here
+			if (dbstructure0 == null) dbstructure0 = new ArrayList(); else dbstructure0.Clear();
+			if (dbtype0 == null) dbtype0 = new ArrayList(); else dbtype0.Clear();
+			if (dbdata0 == null) dbdata0 = new ArrayList(); else dbdata0.Clear();
 			if (dt.Rows.Count == 0) return 0;
 			foreach (DataColumn dc in dt.Columns)
 			{
@@ -407,14 +402,8 @@ namespace GARDATRA
 		// query blacklisted
 		public static bool ValidateQuery(string query0)
 		{
-			// check delete statements
-			if (query0.ToUpper().IndexOf(" DELETE ") != -1)
-				return false;
-			// check insert
-			if (query0.ToUpper().IndexOf(" INSERT ") != -1)
-				return false;
-			// check update
-			if (query0.ToUpper().IndexOf(" UPDATE ") != -1)
+			// check change statements: a keyword counts as a whole word, first or beside a line break
+			if (Regex.IsMatch(query0, @"\b(DELETE|INSERT|UPDATE|DROP|ALTER|REPLACE\s+INTO)\b", RegexOptions.IgnoreCase))
 				return false;
 			// check wildcard
 			if (query0.ToUpper().IndexOf("%") != -1)
@@ -670,10 +659,10 @@ namespace GARDATRA
 			System.Data.DataTable dt = new DataTable();
 			System.Data.SqlClient.SqlDataAdapter adapt = new System.Data.SqlClient.SqlDataAdapter(query0,dbconnection0);
 			adapt.Fill(dt);
-			// create new array lists
-			dbstructure0 = new ArrayList();
-			dbtype0 = new ArrayList();
-			dbdata0 = new ArrayList();
+			// empty the caller's array lists, which receive the result; a null one is made here
+			if (dbstructure0 == null) dbstructure0 = new ArrayList(); else dbstructure0.Clear();
+			if (dbtype0 == null) dbtype0 = new ArrayList(); else dbtype0.Clear();
+			if (dbdata0 == null) dbdata0 = new ArrayList(); else dbdata0.Clear();
 			if (dt.Rows.Count == 0) return 0;
 			foreach (System.Data.DataColumn dc in dt.Columns)
 			{

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Data;
 using System.Text;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace GARDATRA
 {
@@ -102,12 +103,9 @@ namespace GARDATRA
 		/// </summary>
 		public static bool ValidateQuery(string query0)
 		{
-			// Keywords count only when a space stands on each side. Any "%" rejects the query.
-			if(query0.ToUpper().IndexOf(" DELETE ")!=-1)
-				return false;
-			if(query0.ToUpper().IndexOf(" INSERT ")!=-1)
-				return false;
-			if(query0.ToUpper().IndexOf(" UPDATE ")!=-1)
+			// A change keyword counts as a whole word, first or beside a line break. Any "%" rejects
+			// the query.
+			if(Regex.IsMatch(query0, @"\b(DELETE|INSERT|UPDATE|DROP|ALTER|REPLACE\s+INTO)\b", RegexOptions.IgnoreCase))
 				return false;
 			if(query0.ToUpper().IndexOf("%")!=-1)
 				return false;
@@ -237,11 +235,11 @@ namespace GARDATRA
 			//Get next number
 			//Sort the row according to IndexField descending.
 			DataRow[] DRRes = DT1.Select("", DT1.Columns[0].ColumnName + " DESC");
-			if(DRRes.Length == 0)
-				return;
 			// The new row's key is one more than the highest value in the first column, e.g.
-			// highest 41 gives 42. An empty table returns before any row is added.
-			int nextindex = int.Parse(DRRes[0][0].ToString()) + 1;
+			// highest 41 gives 42. In an empty table it is 1.
+			int nextindex = 1;
+			if(DRRes.Length != 0)
+				nextindex = int.Parse(DRRes[0][0].ToString()) + 1;
 			Console.WriteLine("Next Index=" + nextindex);
 			DR0[0] = nextindex.ToString();
 			
@@ -275,9 +273,10 @@ namespace GARDATRA
 		{
 			//After we parse the statement, we shall know paramter and
 			//the condition command seperately.
-			int whereindex = condition0.ToUpper().IndexOf(" WHERE ")+7;
+			int whereindex = condition0.ToUpper().IndexOf(" WHERE ");
 			if(whereindex == -1)
 				return;
+			whereindex += 7;
 			string condition = condition0.Substring(whereindex, condition0.Length-whereindex);
 			string repair1 = condition0.Substring(0, whereindex-7).Replace(" ","");
 			string[] fields1 = repair1.Split(',');
@@ -366,6 +365,7 @@ namespace GARDATRA
 				DC0.DataType = DT0.Columns[i].DataType;
 				DT.Columns.Add(DC0);
 			}
+			// From here index0 is how far the columns moved: 1 behind a new key column, else 0.
 			if(index0 == 0)
 				index0 = 1;
 			else
@@ -376,8 +376,8 @@ namespace GARDATRA
 			for(int i = 0; i < DT0.Rows.Count; i ++){
 				DR0 = DT.NewRow();
 				
-				for(int j = index0; j < DT0.Columns.Count; j ++){
-					DR0[j] = DT0.Rows[i][j].ToString();
+				for(int j = 0; j < DT0.Columns.Count; j ++){
+					DR0[j + index0] = DT0.Rows[i][j].ToString();
 				}
 				DT.Rows.Add(DR0);
 			}
@@ -748,9 +748,10 @@ namespace GARDATRA
 		/// Reads the conditions from the SQL statement.
 		/// </summary>
 		public static string ReadConditions(string query0){
-			int whereindex = query0.ToUpper().IndexOf(" WHERE ")+7;
+			int whereindex = query0.ToUpper().IndexOf(" WHERE ");
 			if(whereindex==-1)
 				return "";
+			whereindex += 7;
 			return query0.Substring(whereindex, query0.Length-whereindex);
 		}
 		

@@ -19,7 +19,8 @@ namespace DECMaster.Tests
             string Host0 = Environment.GetEnvironmentVariable("DECMASTER_MYSQL_HOST") ?? "localhost";
             string Port0 = Environment.GetEnvironmentVariable("DECMASTER_MYSQL_PORT") ?? "3307";
             IXTADORDatabaseMySQL DB0 = new IXTADORDatabaseMySQL("Packages");
-            DB0.SetConnection("Server=" + Host0 + ";Port=" + Port0 + ";Database=decmaster_test;UID=decmaster;PWD=decmaster;Pooling=false").Open();
+            string Connection0 = "Server=" + Host0 + ";Port=" + Port0 + ";Database=decmaster_test;UID=decmaster;PWD=decmaster;Pooling=false";
+            DB0.SetConnection(Connection0).Open();
             DB0.ExecuteSQLStatement("DROP TABLE IF EXISTS Packages");
             DB0.ExecuteSQLStatement("CREATE TABLE Packages (PackID INT PRIMARY KEY, PCode VARCHAR(10), PText VARCHAR(60))");
             DB0.ExecuteSQLStatement("INSERT INTO Packages VALUES (1, '4G', 'Box, fibreboard'), (2, '1A1', 'Drum, steel')");
@@ -33,6 +34,14 @@ namespace DECMaster.Tests
             Assert.Equal(2, DB0.ReadRecordSet("SELECT PackID, PText FROM Packages ORDER BY PackID"));
             Assert.Equal("Box, fibreboard", ((System.Collections.ArrayList)DB0.GetData()[0])[1]);
             Assert.Contains("<PText>Drum, steel</PText>", DB0.ReadRecordSetToXML("SELECT * FROM Packages"));
+            // The read-only methods refuse a change statement, also one that begins the query.
+            Assert.Equal(0, DB0.ReadRecordSet("DELETE FROM Packages"));
+            Assert.Equal(2, DB0.GetDataSet("SELECT * FROM Packages").Tables[0].Rows.Count);
+            // The static form leaves the connection as it found it, so it can be called again.
+            MySql.Data.MySqlClient.MySqlConnection Con0 = new MySql.Data.MySqlClient.MySqlConnection(Connection0);
+            IXTADORDatabaseMySQL.ExecuteSQLStatement("UPDATE Packages SET PCode='4H' WHERE PackID=1", Con0);
+            IXTADORDatabaseMySQL.ExecuteSQLStatement("UPDATE Packages SET PCode='4G' WHERE PackID=1", Con0);
+            Assert.Equal(ConnectionState.Closed, Con0.State);
             DB0.ExecuteSQLStatement("DROP TABLE Packages");
             DB0.CloseConnection();
         }
@@ -69,6 +78,39 @@ namespace DECMaster.Tests
                 Assert.False(DB1.RecordExists("ITEM='Box'", "ITEM"));
                 Assert.Equal("Jerrican", DB1.Return1Record("OID=3", "ITEM"));
                 Assert.Equal("4", DB1.Return1Record("OID=3", "QTY"));
+                // An UPDATE without WHERE changes nothing.
+                DB1.ExecuteSQLStatement("UPDATE ORDERS SET QTY=1");
+                Assert.Equal("9", DB1.Return1Record("ITEM='Drum'", "QTY"));
+
+                // A file whose first column is text gets a key column in front of its own columns.
+                DataSet DS2 = new DataSet("GOODS");
+                DataTable DT2 = DS2.Tables.Add("GOODS");
+                DT2.Columns.Add("ITEM", typeof(string));
+                DT2.Columns.Add("QTY", typeof(int));
+                DT2.Rows.Add("Drum", 2);
+                DS2.WriteXmlSchema("GOODS.xsd");
+                DS2.WriteXml("GOODS.xml");
+                IXTADORDatabaseXML DB2 = new IXTADORDatabaseXML("GOODS");
+                DB2.SetConnection("GOODS");
+                Assert.Equal("GID", DB2.GetDataSet("SELECT * FROM GOODS").Tables[0].Columns[0].ColumnName);
+                Assert.Equal("2", DB2.Return1Record("ITEM='Drum'", "QTY"));
+                // A row goes into a table that has none.
+                DB2.ExecuteSQLStatement("DELETE FROM GOODS WHERE QTY=2");
+                DB2.ExecuteSQLStatement("INSERT INTO GOODS (ITEM, QTY) VALUES ('Box', 5)");
+                Assert.Equal("5", DB2.Return1Record("ITEM='Box'", "QTY"));
+            }
+        }
+
+        [Fact]
+        public void SQLiteBackendReadsIntoTheCallersLists()
+        {
+            using (new Workplace())
+            using (SQLiteConnection Con0 = new SQLiteConnection("Data Source=DGL.db3;"))
+            {
+                System.Collections.ArrayList Structure0 = new System.Collections.ArrayList(), Type0 = new System.Collections.ArrayList(), Data0 = new System.Collections.ArrayList();
+                Assert.Equal(1, IXTADORDatabaseSQLite.ReadRecordSet("SELECT ColumnA, ColumnB FROM DGL WHERE ColumnA='UN1090'", Con0, Structure0, Type0, Data0));
+                Assert.Equal("ColumnB", Structure0[1]);
+                Assert.Equal("Acetone", ((System.Collections.ArrayList)Data0[0])[1]);
             }
         }
 
