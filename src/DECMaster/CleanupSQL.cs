@@ -331,9 +331,9 @@ namespace DECMaster
                     GARDATRA0.ExecuteSQLStatement(SB0.ToString());
                     // Only new rows read an ID back, taking the highest AllInOneID as the one just
                     // inserted.
-                    if (AllInOneID == "0")
+                    if (AllInOneID == "0" && !NoSave)
                     {
-                        DAIO.SetAllInOneID(ReturnTopAllInOneID());
+                        DAIO.SetAllInOneID(ReturnTopAllInOneID(DP0.GetDType()));
                     }
                 }
                 catch (Exception e)
@@ -374,7 +374,7 @@ namespace DECMaster
             try
             {
                 GARDATRA0.ExecuteSQLStatement(SB0.ToString());
-                DAIO.SetAllInOneID(ReturnTopAllInOneID());
+                DAIO.SetAllInOneID(ReturnTopAllInOneID(DP1.GetDType()));
             }
             catch (Exception e)
             {
@@ -435,9 +435,9 @@ namespace DECMaster
                 try
                 {
                     GARDATRA0.ExecuteSQLStatement(SB0.ToString());
-                    if (OverPackID == "0")
+                    if (OverPackID == "0" && !NoSave)
                     {
-                        DOP.SetOID(ReturnTopOverPackID());
+                        DOP.SetOID(ReturnTopOverPackID(DP0.GetDType()));
                     }
                 }
                 catch (Exception e)
@@ -483,7 +483,7 @@ namespace DECMaster
             try
             {
                 GARDATRA0.ExecuteSQLStatement(SB0.ToString());
-                DOP.SetOID(ReturnTopOverPackID());
+                DOP.SetOID(ReturnTopOverPackID(DP1.GetDType()));
             }
             catch (Exception e)
             {
@@ -605,13 +605,13 @@ namespace DECMaster
                     // the options statement rather than the child statement.
                     DPSNOptions DO = DC.GetPSNOptions();
 
-                    if (RecordID == "0")
+                    if (RecordID == "0" && !NoSave)
                     {
 
                         // The new child's RecordID is read back as the highest in the table and
                         // copied to its options. The options row is keyed by that RecordID, one
                         // row per child.
-                        DC.SetRecordID(ReturnTopRecordID());
+                        DC.SetRecordID(ReturnTopRecordID(DP0.GetDType()));
                         DO.SetRecordID(DC.GetRecordID());
 
                         SB0.Append("INSERT INTO ").Append(DP0.GetDType()).Append("PSNOptions (");
@@ -690,7 +690,7 @@ namespace DECMaster
             try
             {
                 GARDATRA0.ExecuteSQLStatement(SB0.ToString());
-                DC.SetRecordID(ReturnTopRecordID());
+                DC.SetRecordID(ReturnTopRecordID(DP1.GetDType()));
 
             }
             catch (Exception e)
@@ -707,8 +707,9 @@ namespace DECMaster
             {
                 SB0 = new StringBuilder();
                 DPSNOptions DO = DC.GetPSNOptions();
+                DO.SetRecordID(DC.GetRecordID());
 
-                SB0.Append("INSERT INTO ").Append(DP0.GetDType()).Append("PSNOptions (");
+                SB0.Append("INSERT INTO ").Append(DP1.GetDType()).Append("PSNOptions (");
                 SB0.Append("RecordID, Mixture, Solution, Waste, Salvage, Molten) VALUES (");
                 SB0.Append(DO.GetRecordID()).Append(",");
                 SB0.Append(Bool2Int(DO.GetMixture())).Append(",");
@@ -849,9 +850,9 @@ namespace DECMaster
             }
 
         }
-        private string ReturnTopAllInOneID()
+        private string ReturnTopAllInOneID(string DType)
         {
-            string SQL = "SELECT AllInOneID FROM " + DP0.GetDType() + "AllInOne ORDER BY AllInOneID DESC";
+            string SQL = "SELECT AllInOneID FROM " + DType + "AllInOne ORDER BY AllInOneID DESC";
 
             try
             {
@@ -866,9 +867,9 @@ namespace DECMaster
             }
 
         }
-        private string ReturnTopOverPackID()
+        private string ReturnTopOverPackID(string DType)
         {
-            string SQL = "SELECT OID FROM " + DP0.GetDType() + "OverPack ORDER BY OID DESC";
+            string SQL = "SELECT OID FROM " + DType + "OverPack ORDER BY OID DESC";
 
             try
             {
@@ -883,9 +884,9 @@ namespace DECMaster
             }
 
         }
-        private string ReturnTopRecordID()
+        private string ReturnTopRecordID(string DType)
         {
-            string SQL = "SELECT RecordID FROM " + DP0.GetDType() + "Child ORDER BY RecordID DESC";
+            string SQL = "SELECT RecordID FROM " + DType + "Child ORDER BY RecordID DESC";
 
             try
             {

@@ -35,16 +35,14 @@ namespace DECMaster
         /// </summary>
         public ImportToSQLite(string SourcePath0, System.ComponentModel.BackgroundWorker BGW0)
         {
-            // With ImportDGL false, only DEC.mdb is opened and only DEC.db3 is rebuilt. DS0,
-            // GARDATRA_OUT1, GARDATRA_OUT3 and GARDATRA_IN1 stay null. Every later use of them is guarded
-            // by the same flag, except GetPackageName, which catches the failure.
+            // With ImportDGL false, only DEC.mdb is opened and only DEC.db3 is rebuilt.
+            // GARDATRA_OUT1, GARDATRA_OUT3 and GARDATRA_IN1 stay null. Every later use of them is
+            // guarded by the same flag. DS0 is read either way: the all-in-one packages of the
+            // user tables take their names from it.
             ImportDGL = false;
 
-            if (ImportDGL)
-            {
-                DS0 = new DataSet();
-                DS0.ReadXml(System.IO.Path.Combine(SourcePath0, "qty.xml")); //contains valid qty units and package type abbreviations
-            }
+            DS0 = new DataSet();
+            DS0.ReadXml(System.IO.Path.Combine(SourcePath0, "qty.xml")); //contains valid qty units and package type abbreviations
  
             DS1 = new DataSet();
 
@@ -319,6 +317,7 @@ namespace DECMaster
                 Console.WriteLine(ex.ToString());
                 CT0.Rollback();
                 CloseAll();
+                throw;
             }
 
             CT0.Commit();
@@ -418,6 +417,7 @@ namespace DECMaster
                 Console.WriteLine(ex.ToString());
                 CT0.Rollback();
                 CloseAll();
+                throw;
             }
             CT0.Commit();
         }
@@ -492,6 +492,7 @@ namespace DECMaster
                 e0.ToString();
                 CT0.Rollback();
                 CloseAll();
+                throw;
             }
             CT0.Commit();
 
@@ -528,6 +529,7 @@ namespace DECMaster
                 e0.ToString();
                 CT0.Rollback();
                 CloseAll();
+                throw;
             }
 
             CT0.Commit();
@@ -565,6 +567,7 @@ namespace DECMaster
                 e0.ToString();
                 CT0.Rollback();
                 CloseAll();
+                throw;
             }
 
             CT0.Commit();
@@ -588,6 +591,7 @@ namespace DECMaster
                 e0.ToString();
                 CT0.Rollback();
                 CloseAll();
+                throw;
             }
 
             CT0.Commit();
@@ -611,6 +615,7 @@ namespace DECMaster
                 e0.ToString();
                 CT0.Rollback();
                 CloseAll();
+                throw;
             }
 
             CT0.Commit();
@@ -636,6 +641,7 @@ namespace DECMaster
                 e0.ToString();
                 CT0.Rollback();
                 CloseAll();
+                throw;
             }
 
             CT0.Commit();
@@ -661,6 +667,7 @@ namespace DECMaster
                 e0.ToString();
                 CT0.Rollback();
                 CloseAll();
+                throw;
             }
 
             CT0.Commit();
@@ -740,6 +747,7 @@ namespace DECMaster
                     Console.WriteLine(e0.ToString());
                     CT0.Rollback();
                     CloseAll();
+                    throw;
                 }
 
                 CT0.Commit();
@@ -807,6 +815,7 @@ namespace DECMaster
                     e0.ToString();
                     CT0.Rollback();
                     CloseAll();
+                    throw;
                 }
 
                 CT0.Commit();
@@ -841,6 +850,7 @@ namespace DECMaster
                 e0.ToString();
                 CT0.Rollback();
                 CloseAll();
+                throw;
             }
 
             CT0.Commit();
@@ -876,6 +886,7 @@ namespace DECMaster
                 e0.ToString();
                 CT0.Rollback();
                 CloseAll();
+                throw;
             }
 
             CT0.Commit();
@@ -926,6 +937,7 @@ namespace DECMaster
                 e0.ToString();
                 CT0.Rollback();
                 CloseAll();
+                throw;
             }
 
             CT0.Commit();
@@ -993,6 +1005,7 @@ namespace DECMaster
                 e0.ToString();
                 CT0.Rollback();
                 CloseAll();
+                throw;
             }
 
             CT0.Commit();
@@ -1019,6 +1032,7 @@ namespace DECMaster
                 e0.ToString();
                 CT0.Rollback();
                 CloseAll();
+                throw;
             }
 
             CT0.Commit();
@@ -1094,12 +1108,12 @@ namespace DECMaster
             if (AllInOne0.Trim() == "0")
             {
                 // With AllInOne0 "0", the first two space-separated words go to Qty and QUnit as
-                // they are, so "5 L" gives Qty 5 and QUnit L. QTY0 needs at least one space here,
-                // or Split(' ')[1] throws IndexOutOfRangeException.
+                // they are, so "5 L" gives Qty 5 and QUnit L. A single word, "5", gives no QUnit.
+                string[] Words0 = QTY0.Split(' ');
                 AL0.Add("0");   //amount
                 AL0.Add("");    //QUnit
-                AL0.Add(QTY0.Split(' ')[0].Trim());   //QPKg
-                AL0.Add(QTY0.Split(' ')[1].Trim());   //QTY0
+                AL0.Add(Words0[0].Trim());   //QPKg
+                AL0.Add(Words0.Length > 1 ? Words0[1].Trim() : "");   //QTY0
                 AL0.Add("");
                 return AL0;
             }
@@ -1110,7 +1124,7 @@ namespace DECMaster
             // is dropped. Before the split, the first word goes to QX and the rest to QPkg. After
             // it, the first two words go to Qty and QUnit and the rest to QExt. Example: "2
             // Fibreboard boxes x 5 L each" gives QX 2, QPkg "Fibreboard boxes", Qty 5, QUnit L and
-            // QExt each. With fewer than two words after " x", only four entries come back.
+            // QExt each. A single word after " x", "2 Drums x 5", gives no QUnit.
             string[] Types = QTY0.Replace(" x", "|").Split('|')[1].Trim().Split(' ');
 
             for (int i = 0; i < Quant.Length; i++)
@@ -1140,6 +1154,10 @@ namespace DECMaster
                     SB0.Append(Types[i] + " ");
                 }
             }
+            if (Types.Length == 1)
+            {
+                AL0.Add("");
+            }
 
             AL0.Add(SB0.ToString().Trim().Replace("'", "''"));
 
@@ -1151,9 +1169,7 @@ namespace DECMaster
         private string GetPackageName(string RecordID0)
         {
             // Looks up the package code in qty.xml by RecordID. Any failure returns the default.
-            // That includes an empty RecordID0, which makes the filter expression invalid, and a
-            // null DS0. DS0 is null whenever ImportDGL is false, so on that path the result is
-            // always the default.
+            // That includes an empty RecordID0, which makes the filter expression invalid.
             try
             {
                 DataRow[] DRs = DS0.Tables[0].Select("RecordID=" + RecordID0);

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -245,13 +246,15 @@ namespace DECMaster
 
                 SB.Append("INSERT INTO ").Append(NewDType0).Append("AllInOne (");
                 SB.Append("DecID, AName, APkg, AQty) VALUES (");
-                SB.Append(GetNewDecID()).Append(", '").Append(DAIO.GetAName().Replace("'", "''")).Append("','");
-                SB.Append(DAIO.GetAPkg()).Append("',").Append(DAIO.GetAQty()).Append(");");
+                SB.Append(GetNewDecID()).Append(", '").Append(DAIO.GetAName().Replace("'", "''")).Append("',");
+                SB.Append("@APkg,").Append(DAIO.GetAQty()).Append(");");
 
                 try
                 {
 
-                    GARDATRA0.ExecuteSQLStatement(SB.ToString());
+                    SQLiteCommand Cmd0 = new SQLiteCommand(SB.ToString(), (SQLiteConnection)GARDATRA0.ReturnConnection());
+                    Cmd0.Parameters.AddWithValue("@APkg", DAIO.GetAPkg());
+                    Cmd0.ExecuteNonQuery();
 
                     TopAllInOneID = ReturnTopAllInOneID();
                     // The old-to-new mapping is recorded only when the insert succeeds. A failed
@@ -294,13 +297,15 @@ namespace DECMaster
                 SB.Append("DecID, OName, OQty, OIDMarks, OPNetQty) VALUES (");
                 SB.Append(GetNewDecID()).Append(", '").Append(DOP.GetOName().Replace("'", "''")).Append("',");
                 SB.Append(DOP.GetOQty()).Append(",'");
-                SB.Append(DOP.GetOIDMarks().Replace("'", "''")).Append("','");
-                SB.Append(DOP.GetOPNetQty()).Append("');");
+                SB.Append(DOP.GetOIDMarks().Replace("'", "''")).Append("',");
+                SB.Append("@OPNetQty);");
 
                 try
                 {
 
-                    GARDATRA0.ExecuteSQLStatement(SB.ToString());
+                    SQLiteCommand Cmd0 = new SQLiteCommand(SB.ToString(), (SQLiteConnection)GARDATRA0.ReturnConnection());
+                    Cmd0.Parameters.AddWithValue("@OPNetQty", DOP.GetOPNetQty());
+                    Cmd0.ExecuteNonQuery();
                     TopOID = ReturnTopOverPackID();
                     AddIDRow(DTOverPackX, OldOID, TopOID);
 

@@ -309,8 +309,8 @@ namespace DECMaster {
                 try {
                     GARDATRA0.ExecuteSQLStatement(sb.ToString());
                     // The new ID is the table's largest AllInOneID. Children are later linked to
-                    // packages through this value.
-                    if (AllInOneID == "0") {
+                    // packages through this value. A NoSave entry inserted nothing to read back.
+                    if (AllInOneID == "0" & !NoSave) {
                         DAIO.SetAllInOneID(ReturnTopAllInOneID(DP0.GetDType()));
                     }
                 } catch (Exception X) {
@@ -379,7 +379,7 @@ namespace DECMaster {
                 }
                 try {
                     GARDATRA0.ExecuteSQLStatement(sb.ToString());
-                    if (OID == "0") {
+                    if (OID == "0" & !NoSave) {
                         // The new OID is the largest OID in the table. UpdateChildStructure and
                         // DChildUpdate copy it onto the children.
                         DAIO.SetOID(ReturnTopOverPackID(DP0.GetDType()));
@@ -511,7 +511,7 @@ namespace DECMaster {
                     // options statement therefore reports the options SQL, not the child SQL.
                     sb = new StringBuilder();
                     DO = DC.GetPSNOptions();
-                    if (RecordID == "0") {
+                    if (RecordID == "0" & !NoSave) {
                         // A new child's RecordID is the largest RecordID in the Child table, read
                         // right after the insert. The options row is then keyed to that ID.
                         DC.SetRecordID(ReturnTopRecordID(DP0.GetDType()));
@@ -822,22 +822,23 @@ namespace DECMaster {
         }
 
         /// <summary>
-        /// Unlike the other ReturnTop methods, this one opens and closes the database itself, and
-        /// each OpenDB call replaces GARDATRA0.
+        /// Unlike the other ReturnTop methods, this one opens and closes a connection of its own,
+        /// so it also serves callers without OpenDB and leaves a caller's GARDATRA0 open.
         /// </summary>
         public string ReturnTopRecordID(string DType) {
             string SQL = "SELECT MAX(RecordID) FROM " + DType + "Child";
-            OpenDB();
+            GARDATRA.IXTADORDatabaseSQLite GARDATRA1 = new GARDATRA.IXTADORDatabaseSQLite("DECMaster");
+            GARDATRA1.SetConnection("Data Source=DEC.db3;").Open();
             try {
-                string TopDecID = GARDATRA0.Return1Record(SQL, "MAX(RecordID)");
-                CloseDB();
+                string TopDecID = GARDATRA1.Return1Record(SQL, "MAX(RecordID)");
+                GARDATRA1.CloseConnection();
                 if (TopDecID.Length == 0) {
                     return "0";
                 } else {
                     return TopDecID;
                 }
             } catch (Exception X) {
-                CloseDB();
+                GARDATRA1.CloseConnection();
                 X.ToString();
                 return "0";
             }

@@ -17,8 +17,11 @@ namespace DECMaster.Tests
         {
             string Source0 = Path.Combine(Folder0, "older");
             Directory.CreateDirectory(Source0);
-            foreach (string File0 in new[] { "Dec.exe", "DGL.mdb", "spvar.mdb", "qty.xml" })
+            foreach (string File0 in new[] { "Dec.exe", "DGL.mdb", "spvar.mdb" })
                 File.WriteAllText(Path.Combine(Source0, File0), "");
+            // The package names of the all-in-one packages, by the parent's OnePackID.
+            File.WriteAllText(Path.Combine(Source0, "qty.xml"), "<NewDataSet><qty><RecordID>1</RecordID><Code>Box, fibreboard (4G)</Code></qty>" +
+                "<qty><RecordID>2</RecordID><Code>Drum, steel (1A1)</Code></qty></NewDataSet>");
             File.WriteAllText(Path.Combine(Source0, "Print_Settings_Tbl.xml"),
                 "<NewDataSet><Print_Settings_Tbl><Printer>Office Laser</Printer><T>380</T><B>350</B>" +
                 "<L>320</L><R>340</R><N>2</N></Print_Settings_Tbl></NewDataSet>");
@@ -42,6 +45,11 @@ namespace DECMaster.Tests
                     "INSERT INTO Declarations_Parent VALUES (6, 'Acme Chemicals Ltd', '176-5678', '', 'Umbrella Corp', " +
                     "'Montreal', 'Paris', -1, 0, 0, '', 0, '', -1, '', '', '', '2010-06-01', 0, 0, '', -1, 0, 0, -1);" +
                     "INSERT INTO Declarations_Child VALUES (6, 'UN1263', 'Paint', '3', 'II', '2 Fibreboard box x 4 L', '353', '');" +
+                    "INSERT INTO Declarations_Child VALUES (6, 'UN1263', 'Paint', '3', 'II', '1 Drum x 5', '353', '');" +
+                    // An all-in-one package (AllInOne 0) in drum 2, its entry's quantity a single word.
+                    "INSERT INTO Declarations_Parent VALUES (5, 'Acme Chemicals Ltd', '176-9999', '', 'Hooli', " +
+                    "'Montreal', 'Paris', -1, 0, 0, '', 0, '', -1, '', '', '', '2009-06-01', 0, 0, '', 0, 2, 1, -1);" +
+                    "INSERT INTO Declarations_Child VALUES (5, 'UN1090', 'Acetone', '3', 'II', '5', '353', '');" +
                     "INSERT INTO Templates_Parent VALUES (3, 'Acme Chemicals Ltd', '', '', 'Initech', " +
                     "'Montreal', 'Paris', -1, 0, 0, '', 0, '', 0, '+1 555 0199', 'A. Lee', '', '2012-01-10', " +
                     "0, -1, '', -1, 0, 0, -1);" +
@@ -69,7 +77,7 @@ namespace DECMaster.Tests
                 ImportToSQLite.UpdateSettingsTable();
 
                 DParent Dec0 = new DParent("Declarations", "1");
-                Assert.Equal(2, Dec0.GetMainListByNames("ASC").Rows.Count);
+                Assert.Equal(3, Dec0.GetMainListByNames("ASC").Rows.Count);
                 Assert.Equal("Acme Chemicals Ltd", Dec0.GetShipper());
                 Assert.Equal("176-1234", Dec0.GetAirWayBillNo());
                 Assert.Equal("REF-9", Dec0.GetShipRefNum());
@@ -109,10 +117,20 @@ namespace DECMaster.Tests
                     Con0.Open();
                     Assert.Equal("DefaultUser", new SQLiteCommand("SELECT LoginID FROM Users WHERE UserID=1", Con0).ExecuteScalar());
                     // One options row for each entry, of either declaration.
-                    Assert.Equal(2L, new SQLiteCommand("SELECT COUNT(*) FROM DeclarationsPSNOptions", Con0).ExecuteScalar());
+                    Assert.Equal(4L, new SQLiteCommand("SELECT COUNT(*) FROM DeclarationsPSNOptions", Con0).ExecuteScalar());
                     Assert.Equal(0L, new SQLiteCommand("SELECT COUNT(*) FROM DeclarationsChild WHERE RecordID NOT IN " +
                         "(SELECT RecordID FROM DeclarationsPSNOptions)", Con0).ExecuteScalar());
+                    Assert.Equal("Drum, steel (1A1)", new SQLiteCommand("SELECT APkg FROM DeclarationsAllInOne", Con0).ExecuteScalar());
+                    Assert.Equal(2L, new SQLiteCommand("SELECT COUNT(*) FROM DeclarationsChild WHERE Qty=5 AND QUnit=''", Con0).ExecuteScalar());
                 }
+
+                // An entry that breaks its insert stops the import with its own error.
+                using (SQLiteConnection Con0 = new SQLiteConnection("Data Source=" + Path.Combine(Source0, "Dec.mdb") + ";"))
+                {
+                    Con0.Open();
+                    new SQLiteCommand("INSERT INTO Templates_Child VALUES (3, 'UN1993', 'Ethanol', '3', 'II', '1 Drum x 5L', '355', '')", Con0).ExecuteNonQuery();
+                }
+                Assert.Contains("5L", Assert.ThrowsAny<System.Data.Common.DbException>(() => new ImportToSQLite(Source0, BGW0)).Message);
 
                 File.Delete(Path.Combine(Source0, "Dec.mdb"));
                 Assert.Equal("\nError: Dec.mdb not found.", ImportToSQLite.ValidateSourcePath(Source0));

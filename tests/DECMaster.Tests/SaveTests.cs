@@ -64,6 +64,53 @@ namespace DECMaster.Tests
             }
         }
 
+        [Fact]
+        public void PackagesAndEntriesMarkedNoSaveTakeNoOtherID()
+        {
+            using (new Workplace())
+            {
+                // The save of the edit pages, and its twin in CleanupSQL.
+                foreach (bool Cleanup0 in new[] { false, true })
+                {
+                    DParent DP0 = new DParent("Declarations", "1");
+                    DP0.ChangeRecord("0");
+                    DP0.AddAllInOne("Box A", "Drum, 'steel'", 1);
+                    DP0.AddAllInOne("Box B", "Box", 1).NoSave = true;
+                    DP0.AddOverPack("OP A", 1, "", "5 'kg'");
+                    DP0.AddOverPack("OP B", 1, "", "").NoSave = true;
+                    DChild Kept0 = Workplace.Acetone[0], Skipped0 = Workplace.Acetone[0];
+                    Skipped0.NoSave = true;
+                    DP0.AddChild(Kept0);
+                    DP0.AddChild(Skipped0);
+                    Assert.Equal("", Cleanup0 ? new CleanupSQL(DP0, new DSettings(), new DUsers()).SQLUpdate()
+                        : new UpdateSQLite(DP0, new DSettings(), new DUsers()).SQLUpdate());
+                    Assert.Equal("0", DP0.GetAllInOneByName("Box B").GetAllInOneID());
+                    Assert.Equal("0", DP0.GetOverPackByName("OP B").GetOID());
+                    Assert.Equal("0", Skipped0.GetRecordID());
+                    Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM DeclarationsPSNOptions WHERE RecordID=" + Kept0.GetRecordID()));
+
+                    // Make Template copies the package texts as they are.
+                    Assert.Equal("", new MakeTempSQLite(DP0, new DSettings(), new DUsers()).SQLToTemplate());
+                    Assert.Equal("Drum, 'steel'", Scalar("SELECT APkg FROM TemplatesAllInOne WHERE AName='Box A'"));
+                    Assert.Equal("5 'kg'", Scalar("SELECT OPNetQty FROM TemplatesOverPack WHERE OName='OP A'"));
+                }
+
+                // An entry inserted on its own, for a template, gets its options row there.
+                DChild DC0 = Workplace.Acetone[0];
+                Assert.Equal("", new CleanupSQL().DChildInsert(DC0, new DParent("Templates", "1")));
+                Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM TemplatesPSNOptions WHERE RecordID=" + DC0.GetRecordID()));
+            }
+        }
+
+        private static object Scalar(string SQL0)
+        {
+            using (SQLiteConnection Con0 = new SQLiteConnection("Data Source=DEC.db3;"))
+            {
+                Con0.Open();
+                return new SQLiteCommand(SQL0, Con0).ExecuteScalar();
+            }
+        }
+
         private static long CountEntries()
         {
             using (SQLiteConnection Con0 = new SQLiteConnection("Data Source=DEC.db3;"))
