@@ -87,9 +87,13 @@ namespace DECMaster
         /// <param name="DT0">The "All In One DT".</param>
         public DataRow GetAllInOne(DataTable DT0)
         {
-           // The row takes DT0's schema but is not added to DT0.Rows.
+           // The row takes DT0's schema and this object's values, the ones UpdateDataRow reads
+           // back, but is not added to DT0.Rows.
            DataRow DR0 = DT0.NewRow();
-           UpdateDataRow(DR0);
+           DR0["AllInOneID"] = AllInOneID0;
+           DR0["AName"]      = AName0;
+           DR0["APkg"]       = APkg0;
+           DR0["AQty"]       = AQty0;
 
            return DR0;
         }
@@ -113,13 +117,13 @@ namespace DECMaster
         /// <returns>SQL Statements.</returns>
         public string GetUpdateSQL(string DType0)
         {
-           // The INSERT names neither AllInOneID nor DecID. Text values have single quotes
-           // doubled, and the UPDATE is keyed by the parsed AllInOneID.
+           // The INSERT names DecID but not AllInOneID, which the database gives. Text values
+           // have single quotes doubled, and the UPDATE is keyed by the parsed AllInOneID.
            if(GetAllInOneID()=="0")  // New AIOP, perform an insert.
            {
               return  "INSERT INTO "+TableName(DType0)+" "+
-                     "(AName, APkg, AQty) " +
-                     "VALUES ('" +
+                     "(DecID, AName, APkg, AQty) " +
+                     "VALUES (" + SqlInteger(GetDecID()) + ", '" +
                      GetAName().Replace("'","''")    + "', '" +  
                      GetAPkg().Replace("'","''")     + "'," +
                      GetAQty()                       + "); ";

@@ -125,7 +125,7 @@ namespace DECMaster
         /// </summary>
         public DataRow GetDGLPassCargo(string UNID0, string PSN0, string PI0)
         {
-            DataRow[] DDGL0 = DGL0.Select("ColumnA='" + UNID0.Replace("'", "''") + "' AND ColumnB LIKE '" + PSN0.Replace("'", "''") + "%'");
+            DataRow[] DDGL0 = DGL0.Select("ColumnA='" + UNID0.Replace("'", "''") + "' AND ColumnB LIKE '" + EscapeDataTable(PSN0) + "%'");
             foreach (DataRow DR0 in DDGL0)
             {
                 if (DR0["ColumnG"].ToString().Trim() == PI0) { return DR0; }
@@ -139,7 +139,7 @@ namespace DECMaster
         /// </summary>
         public DataRow GetDGLCargoOnly(string UNID0, string PSN0, string PI0)
         {
-            DataRow[] DDGL0 = DGL0.Select("ColumnA='" + UNID0.Replace("'", "''") + "' AND ColumnB LIKE '" + PSN0.Replace("'", "''") + "%'");
+            DataRow[] DDGL0 = DGL0.Select("ColumnA='" + UNID0.Replace("'", "''") + "' AND ColumnB LIKE '" + EscapeDataTable(PSN0) + "%'");
             foreach (DataRow DR0 in DDGL0)
             {
                 if (DR0["ColumnK"].ToString().Trim() == PI0) { return DR0; }
@@ -213,8 +213,9 @@ namespace DECMaster
         } // End of GetMatchingPackage
 
         /// <summary>
-        /// The PSN is compared in its PSNSort form together with UNID and class. No match and
-        /// several matches both give "".
+        /// The special provisions (ColumnM) of the one row matching the entry. The PSN is compared
+        /// in its PSNSort form together with UNID and class. No match and several matches both
+        /// give "".
         /// </summary>
         public string GetSP(DChild DC0)
         {
@@ -224,7 +225,7 @@ namespace DECMaster
                 "'AND PSNSORT='"+PSNS.Replace("'", "''") + 
                 "' AND COLUMNC='"+ DC0.GetClassDiv().Replace("'", "''") + "'");
             if (DR0.Length == 0) { return ""; }
-            else if (DR0.Length == 1) { return DR0[0].ToString(); }
+            else if (DR0.Length == 1) { return DR0[0]["ColumnM"].ToString(); }
             else { return ""; }
         } // End of GetSP()
 
@@ -279,9 +280,10 @@ namespace DECMaster
 				string PI0			= (string)AR0[idx0];
 				if(PI0.Trim().Length > 0)
 				{
-					Search.Append("PI='").Append(PI0.Trim().Replace("'", "''")).Append("'");
-					if(AR0.Count > 1 && idx0 != AR0.Count - 1)
+					// An OR goes before each term but the first, so a blank last entry leaves none dangling.
+					if(Search.Length > 0)
 					{Search.Append(" OR ");}
+					Search.Append("PI='").Append(PI0.Trim().Replace("'", "''")).Append("'");
 				}
 			}
 			return PIVar0.Select(Search.ToString());
@@ -386,7 +388,7 @@ namespace DECMaster
         public DataRow[] GetArticles(string UNID0){return Articles0.Select("UNID='"+UNID0.Replace("'", "''")+"'");}
         public DataRow[] GetDGLByUNID(string UNID0){return DGL0.Select("ColumnA='"+UNID0.Replace("'", "''")+"'");}
         public DataRow[] GetDGLByPSN(string PSN0){return DGL0.Select("ColumnB='"+PSN0.Replace("'", "''")+"'");}
-        public DataRow[] GetDGL(string UNID0, string PSN0){return DGL0.Select("ColumnA='"+UNID0.Replace("'", "''")+"' AND ColumnB LIKE '"+PSN0.Replace("'", "''")+"%'");}
+        public DataRow[] GetDGL(string UNID0, string PSN0){return DGL0.Select("ColumnA='"+UNID0.Replace("'", "''")+"' AND ColumnB LIKE '"+EscapeDataTable(PSN0)+"%'");}
         public DataRow[] GetDGLByRecordID(string RecordID0){return DGL0.Select("RecordID='"+RecordID0+"'");}
         public DataRow[] GetIATAVer(){return IATAVer0.Select();}
         public DataRow[] GetPIVarAll(){return PIVar0.Select();}

@@ -70,7 +70,13 @@ namespace DECMaster {
         public System.Data.DataRow GetOverPack(System.Data.DataTable DT0) {
             System.Data.DataRow DR0 = DT0.NewRow();
 
-            this.UpdateDataRow(DR0);
+            // The row gets this overpack's values, the ones UpdateDataRow reads back.
+            DR0["OID"] = OID0;
+            DR0["DecID"] = DecID0;
+            DR0["OName"] = OName0;
+            DR0["OQty"] = OQty0;
+            DR0["OIDMarks"] = OIDMarks0;
+            DR0["OPNetQty"] = OPNetQty0;
 
             return DR0;
         }
@@ -111,16 +117,16 @@ namespace DECMaster {
         }
 
         /// <summary>
-        /// OID "0" gives an INSERT without an OID column, so the database supplies the key. Any
+        /// OID "0" gives an INSERT of DecID without an OID column, so the database supplies the key. Any
         /// other OID gives an UPDATE keyed on it. Text values have single quotes doubled, and OQty
         /// goes in unquoted as a number.
         /// </summary>
         public string GetUpdateSQL(string DType0) {
             if (this.GetOID() == "0") {
-                return "INSERT INTO " + DType0 + "OverPack (OName, OQty, OMarks, OPNetQty) VALUES ('" + this.GetOName().Replace("'", "''") + "', " + this.GetOQty() + ",'" + this.GetOIDMarks().Replace("'", "''") + "','" + this.GetOPNetQty().Replace("'", "''") + "'); ";
+                return "INSERT INTO " + DType0 + "OverPack (DecID, OName, OQty, OIDMarks, OPNetQty) VALUES ('" + (this.GetDecID() ?? "").Replace("'", "''") + "', '" + this.GetOName().Replace("'", "''") + "', " + this.GetOQty() + ",'" + this.GetOIDMarks().Replace("'", "''") + "','" + this.GetOPNetQty().Replace("'", "''") + "'); ";
             }
             else {
-                return "UPDATE " + DType0 + "OverPack SET OName='" + this.GetOName().Replace("'", "''") + "', OQty=" + this.GetOQty() + ", OMarks='" + this.GetOIDMarks().Replace("'", "''") + "', OPNetQty='" + this.GetOPNetQty().Replace("'", "''") + "' WHERE OID='" + (this.GetOID() ?? "").Replace("'", "''") + "';";
+                return "UPDATE " + DType0 + "OverPack SET OName='" + this.GetOName().Replace("'", "''") + "', OQty=" + this.GetOQty() + ", OIDMarks='" + this.GetOIDMarks().Replace("'", "''") + "', OPNetQty='" + this.GetOPNetQty().Replace("'", "''") + "' WHERE OID='" + (this.GetOID() ?? "").Replace("'", "''") + "';";
             }
         }
 

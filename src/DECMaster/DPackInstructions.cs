@@ -121,10 +121,10 @@ namespace DECMaster {
             foreach (string S0 in TotArray) {
                 if (S0.IndexOf("-") != -1) {
                     PPart0 = S0.Substring(0, S0.IndexOf("-") + 1);
-                    this.SP0.Add(S0.Trim());
+                    this.SV0.Add(S0.Trim());
                 }
                 else
-                    this.SP0.Add(PPart0 + S0.Trim());
+                    this.SV0.Add(PPart0 + S0.Trim());
             }
         }
 
@@ -183,10 +183,11 @@ namespace DECMaster {
                 oArray = S0.Trim().Split(' ');
 
                 if (oArray.Length > 1) {
-                    if ((S0.Trim().ToUpper() != "NO LIMIT") && DT0.Select("Value='" + oArray[oArray.Length - 1].ToString() + "'").Length == 0) {
-                        SArray = oArray[oArray.Length - 1];
-                        if (oArray[oArray.Length - 1] == "G")
-                            SArray = oArray[oArray.Length - 2] + " " + oArray[oArray.Length - 1];
+                    // The whole unit, "kg G" as well as "L", is what is listed and looked for.
+                    SArray = oArray[oArray.Length - 1];
+                    if (oArray[oArray.Length - 1] == "G")
+                        SArray = oArray[oArray.Length - 2] + " " + oArray[oArray.Length - 1];
+                    if ((S0.Trim().ToUpper() != "NO LIMIT") && DT0.Select("Value='" + SArray.Replace("'", "''") + "'").Length == 0) {
                         DR0 = DT0.NewRow();
                         DR0["Text"] = SArray;
                         DR0["Value"] = SArray;
@@ -199,10 +200,10 @@ namespace DECMaster {
                 oArray = S0.Trim().Split(' ');
 
                 if (oArray.Length > 1) {
-                    if ((S0.Trim().ToUpper() != "NO LIMIT") && DT0.Select("Value='" + oArray[oArray.Length - 1].ToString().Replace("'", "''") + "'").Length == 0) {
-                        SArray = oArray[oArray.Length - 1];
-                        if (oArray[oArray.Length - 1] == "G")
-                            SArray = oArray[oArray.Length - 2] + " " + oArray[oArray.Length - 1];
+                    SArray = oArray[oArray.Length - 1];
+                    if (oArray[oArray.Length - 1] == "G")
+                        SArray = oArray[oArray.Length - 2] + " " + oArray[oArray.Length - 1];
+                    if ((S0.Trim().ToUpper() != "NO LIMIT") && DT0.Select("Value='" + SArray.Replace("'", "''") + "'").Length == 0) {
                         DR0 = DT0.NewRow();
                         DR0["Text"] = SArray;
                         DR0["Value"] = SArray;
@@ -215,10 +216,10 @@ namespace DECMaster {
                 oArray = S0.Trim().Split(' ');
 
                 if (oArray.Length > 1) {
-                    if ((S0.Trim().ToUpper() != "NO LIMIT") && DT0.Select("Value='" + oArray[oArray.Length - 1].ToString().Replace("'", "''") + "'").Length == 0) {
-                        SArray = oArray[oArray.Length - 1];
-                        if (oArray[oArray.Length - 1] == "G")
-                            SArray = oArray[oArray.Length - 2] + " " + oArray[oArray.Length - 1];
+                    SArray = oArray[oArray.Length - 1];
+                    if (oArray[oArray.Length - 1] == "G")
+                        SArray = oArray[oArray.Length - 2] + " " + oArray[oArray.Length - 1];
+                    if ((S0.Trim().ToUpper() != "NO LIMIT") && DT0.Select("Value='" + SArray.Replace("'", "''") + "'").Length == 0) {
                         DR0 = DT0.NewRow();
                         DR0["Text"] = SArray;
                         DR0["Value"] = SArray;

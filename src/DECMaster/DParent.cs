@@ -89,6 +89,8 @@ namespace DECMaster
                 DecID0 = DTParent0.Rows[0]["DecID"].ToString();
                 ReadParentValues();
                 ReadChildValues();
+                ReadAllInOne();
+                ReadOverPack();
             }
 
             GARDATRA0.CloseConnection();
@@ -115,6 +117,9 @@ namespace DECMaster
             string SQLQuery = "SELECT * FROM " + DType0 + "Parent WHERE UserID=" + SqlNumber(UserID) + " ORDER BY DateFiled DESC";
             DTParent0 = GARDATRA0.GetDataSet(SQLQuery).Tables[0];
 
+            // As in the other constructor: ReadParentValues leaves the fields as they are for
+            // DecID 0 or a missing row.
+            SetDefaultValues();
             ReadParentValues();
             // ReadChildValues must run before ReadAllInOne and ReadOverPack: those two stamp the
             // session entry IDs onto the children already in DGEntries, and children loaded
@@ -1165,7 +1170,7 @@ namespace DECMaster
                 for (int j = 0; j < DGEntries.Count; j++)
                 {
                     DChild0 = (DChild)DGEntries[j];
-                    if (DChild0.GetAllInOneEntryID() != 0)
+                    if (DChild0.GetAllInOneEntryID() == DAil.GetEntryID())
                     {
                         DR0 = GetDGRow(DChild0, DGL0);
                         if (DR0 != null)
@@ -1227,6 +1232,11 @@ namespace DECMaster
             for (int i = 0; i < DAllInOnes0.Count; i++)
             {
                 DAil = (DAllInOne)DAllInOnes0[i];
+                // Only the requested all-in-one is summed again; the others keep their values.
+                if (DAil.GetAllInOneID() != AOIID0)
+                {
+                    continue;
+                }
                 DAil.SetQValue(0.00m);
                 for (int j = 0; j < DGEntries.Count; j++)
                 {
@@ -1297,8 +1307,8 @@ namespace DECMaster
             {
                 currChd = (DChild)DGEntries[i];
                 // Trimmed exact match, so " 6.2" counts but "6.20" does not. The first match
-                // returns true.
-                if (currChd.GetClassDiv().Trim() == "6.2")
+                // returns true; an entry marked for removal no longer counts.
+                if (currChd.GetClassDiv().Trim() == "6.2" && !currChd.GetRemoval())
                 {
                     return true;
                 }

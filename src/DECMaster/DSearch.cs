@@ -195,7 +195,8 @@ namespace DECMaster
            // consignee filter is left out entirely.
            if(DTConsignee0.Rows.Count>0 && DTConsignee0.Rows[0]["Consignee"].ToString()!="(All)") //No Consignee check
            {   
-               SQL.Append(GetConsignee(DTConsignee0)).Append(" AND ");
+               // In brackets, so the date range below holds for every consignee of the OR chain.
+               SQL.Append("(").Append(GetConsignee(DTConsignee0)).Append(") AND ");
            }
            // The date range is always added, so the WHERE clause is never empty. DTDates0 must
            // hold at least one row.

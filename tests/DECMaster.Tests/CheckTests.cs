@@ -18,6 +18,21 @@ namespace DECMaster.Tests
         }
 
         [Fact]
+        public void InfectiousSubstanceFlagFollowsTheEntries()
+        {
+            using (new Workplace())
+            {
+                // A declaration not stored yet starts from the defaults.
+                DParent DP0 = new DParent("Declarations", "1", "0");
+                Assert.Equal("", DP0.GetConsignee());
+                DChild Infectious0 = DP0.AddChild(Workplace.Entry("UN2814", "Infectious substance, affecting humans", "6.2", "", "620", 1m, "mL"));
+                Assert.True(DP0.GetInfectiousSubstanceFlag());
+                DP0.RemoveChild(Infectious0.GetEntryID());
+                Assert.False(DP0.GetInfectiousSubstanceFlag());
+            }
+        }
+
+        [Fact]
         public void CargoOnlyInstructionIsFlaggedOnlyOnPassengerAircraft()
         {
             using (new Workplace())

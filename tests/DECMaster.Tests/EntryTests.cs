@@ -14,6 +14,18 @@ namespace DECMaster.Tests
     /// </summary>
     public class EntryTests
     {
+        [Fact]
+        public void ListLookupsReadTheirOwnColumns()
+        {
+            using (new Workplace())
+            {
+                DGL DGL0 = new DGL();
+                Assert.Equal("A88,A99,A154,A164,A183,A201", DGL0.GetSP(Workplace.Entry("UN3480", "Lithium ion batteries", "9", "", "965", 10m, "kg")));
+                // A blank last instruction adds no term to the filter.
+                Assert.Equal("355", Assert.Single(DGL0.GetPIVarSelect(new System.Collections.ArrayList { "355", "" }))["PI"]);
+            }
+        }
+
         private static MainForm AddEntry()
         {
             MainForm MF0 = Workplace.AddDeclaration("176-0001");

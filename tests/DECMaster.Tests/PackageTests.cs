@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
@@ -54,6 +55,34 @@ namespace DECMaster.Tests
         }
 
         [Fact]
+        public void EachAllInOneSumsOnlyItsOwnEntries()
+        {
+            using (new Workplace())
+            {
+                DParent DP0 = new DParent("Declarations", "1");
+                DP0.ChangeRecord("0");
+                DAllInOne A0 = DP0.AddAllInOne("Box A", "", 1), B0 = DP0.AddAllInOne("Box B", "", 1);
+                A0.SetAllInOneID("1");
+                B0.SetAllInOneID("2");
+                DChild Acetone0 = DP0.AddChild(Workplace.Acetone[0]);
+                Acetone0.SetAllInOneEntryID(A0.GetEntryID());
+                Acetone0.SetAllInOneID("1");
+                DChild Paint0 = DP0.AddChild(Workplace.Entry("UN1263", "Paint", "3", "II", "353", 2m, "L"));
+                Paint0.SetAllInOneEntryID(B0.GetEntryID());
+                Paint0.SetAllInOneID("2");
+
+                // PI 353 allows 5 L: 1 / 5 in one package, 2 / 5 in the other.
+                DGL DGL0 = new DGL();
+                DP0.SetAllInOneQValues(DGL0);
+                Assert.Equal(0.2m, A0.GetQValue());
+                Assert.Equal(0.4m, B0.GetQValue());
+                // As printing does, one package at a time: the other keeps its value.
+                DP0.SetAllInOneQValue(DGL0, "1");
+                Assert.Equal(0.4m, B0.GetQValue());
+            }
+        }
+
+        [Fact]
         public void OverpackHoldsTwoEntriesStoredWithItsID()
         {
             using (new Workplace())
@@ -72,7 +101,26 @@ namespace DECMaster.Tests
                     Assert.Equal("SingleOP", new SQLiteCommand("SELECT OName FROM DeclarationsOverPack", Con0).ExecuteScalar());
                     Assert.Equal(2L, new SQLiteCommand("SELECT COUNT(*) FROM DeclarationsChild WHERE DecID > 0 AND " +
                         "OverPackID = (SELECT OID FROM DeclarationsOverPack)", Con0).ExecuteScalar());
+
+                    // The packages write their own rows, under their declaration.
+                    string DecID0 = MF0.DSelection0.DP0.GetDecID();
+                    DOverPack DOP0 = new DOverPack(DecID0);
+                    DOP0.SetOName("OP B");
+                    DOP0.UpdateTables("Declarations");
+                    DAllInOne DAIO0 = new DAllInOne(DecID0);
+                    DAIO0.SetAName("Box A");
+                    new SQLiteCommand(DAIO0.GetUpdateSQL("Declarations"), Con0).ExecuteNonQuery();
+                    DataTable DT0 = new DataTable();
+                    new SQLiteDataAdapter("SELECT * FROM DeclarationsAllInOne", Con0).Fill(DT0);
+                    Assert.Equal("Box A", DAIO0.GetAllInOne(DT0)["AName"]);
+                    DT0 = new DataTable();
+                    new SQLiteDataAdapter("SELECT * FROM DeclarationsOverPack", Con0).Fill(DT0);
+                    Assert.Equal("OP B", DOP0.GetOverPack(DT0)["OName"]);
                 }
+                // The latest declaration loads with its overpacks and all-in-ones.
+                DParent DP1 = new DParent("Declarations", "1");
+                Assert.Equal(2, DP1.GetOverPackArray().Count);
+                Assert.Equal("Box A", ((DAllInOne)Assert.Single(DP1.GetAllInOneArray())).GetAName());
                 MF0.Close();
             }
         }

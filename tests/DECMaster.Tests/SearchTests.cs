@@ -51,6 +51,32 @@ namespace DECMaster.Tests
             }
         }
 
+        [Fact]
+        public void TheDateRangeHoldsForEachChosenConsignee()
+        {
+            using (new Workplace())
+            {
+                string Old0 = Workplace.StoreDeclaration("Globex Corp", "111-1", Workplace.Acetone);
+                Workplace.StoreDeclaration("Initech", "222-2", Workplace.Acetone);
+                using (System.Data.SQLite.SQLiteConnection Con0 = new System.Data.SQLite.SQLiteConnection("Data Source=DEC.db3;"))
+                {
+                    Con0.Open();
+                    new System.Data.SQLite.SQLiteCommand("UPDATE DeclarationsParent SET DateFiled='2001-01-02 10:00:00' WHERE DecID=" + Old0, Con0).ExecuteNonQuery();
+                }
+                DataTable Consignees0 = new DataTable(), UNPSN0 = new DataTable(), Dates0 = new DataTable();
+                Consignees0.Columns.Add("Consignee");
+                Consignees0.Rows.Add("Globex Corp");
+                Consignees0.Rows.Add("Initech");
+                UNPSN0.Columns.Add("UNID");
+                UNPSN0.Rows.Add("(All)");
+                Dates0.Columns.Add("DateFrom");
+                Dates0.Columns.Add("DateTo");
+                Dates0.Rows.Add("2010-01-01", DateTime.Today.ToString("yyyy-MM-dd"));
+                DataTable Found0 = new DSearch("1", "Declarations").PerformSeach(Consignees0, UNPSN0, Dates0);
+                Assert.Equal("222-2", Assert.Single(Found0.Rows.Cast<DataRow>())["WaybillNum"]);
+            }
+        }
+
         /// <summary>
         /// The texts of the leaves under a root of the reference page's tree.
         /// </summary>
