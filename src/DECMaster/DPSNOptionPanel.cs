@@ -86,9 +86,9 @@ namespace DECMaster
             }
             else
             {
-                MixtureCB0.Enabled = true;
-                SolutionCB0.Enabled = true;
+                // EnableAll keeps Mixture and Solution excluding each other when one is checked.
                 NOS0 = false;
+                EnableAll();
             }
         }
         //************************************************************

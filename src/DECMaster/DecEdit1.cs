@@ -303,6 +303,10 @@ namespace DECMaster
             EP0.SetError(CBCargoOnly0, "");
             CBCargoOnly0.BackColor = SystemColors.Window;
             CBCargoOnly0.ForeColor = SystemColors.WindowText;
+
+            EP0.SetError(CBRadio0, "");
+            CBRadio0.BackColor = SystemColors.Window;
+            CBRadio0.ForeColor = SystemColors.WindowText;
         }
 
         public bool CheckForErrors()

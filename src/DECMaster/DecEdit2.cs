@@ -812,12 +812,15 @@ namespace DECMaster
 
         private void M3_Click(object sender, EventArgs e)
         {
+            // The menu adds a new overpack: the list's first item, whatever is selected now.
+            CBOverPack0.SelectedIndex = 0;
             LinkLabelLinkClickedEventArgs LLE = new LinkLabelLinkClickedEventArgs(LLOverPack0.Links[0]);
             LLOverPack0_Click(sender, LLE);
         }
 
         private void M4_Click(object sender, EventArgs e)
         {
+            CBAllInOne0.SelectedIndex = 0;
             LinkLabelLinkClickedEventArgs LLE = new LinkLabelLinkClickedEventArgs(LLAllInOne0.Links[0]);
             LLAllInOne0_Click(sender, LLE);
         }

@@ -92,6 +92,11 @@ namespace DECMaster
             this.ANameTB0.Text = this.DAllInOne0.GetAName();
             this.FillPackageCB();
             this.AIOQty0.Value = decimal.Parse(DAllInOne0.GetAQty().ToString());
+            // Save checks the screen on a copy of its own; ApplyUpdate alone changes the package,
+            // so a save that fails or is cancelled leaves it as it was.
+            DAllInOne Copy0 = new DAllInOne(DecID);
+            Copy0.SetAllInOneID(DAllInOne0.GetAllInOneID());
+            this.DAllInOne0 = Copy0;
 
             // Setting the name, package list and quantity above raises the change handlers, which
             // set this flag. It is reset here, after all of them, so only user edits trigger the
@@ -343,9 +348,8 @@ namespace DECMaster
             {
                 this.MF0.ShowSaveNotify = true;
                 this.GoBack();
+                MessageBox.Show("To use this package, select it from the list when you edit your dangerous good.");
             }
-
-            MessageBox.Show("To use this package, select it from the list when you edit your dangerous good.");
         }
 
         private void BCancel0Click(object sender, EventArgs e)

@@ -139,7 +139,8 @@ namespace DECMaster
             // becomes 5, while 0.01 and 10.01 are kept. Stepping up from the 0.01 minimum with the
             // default increment of 1 gives 1.01, which is snapped to 1. Setting Value raises this
             // handler again, and the floored value no longer matches.
-            if (QtyPackNB0.Value.ToString().IndexOf("0.01").Equals(-1) && !QtyPackNB0.Value.ToString().IndexOf(".01").Equals(-1))
+            // The text is read with a dot whatever the locale's decimal separator.
+            if (QtyPackNB0.Value.ToString(System.Globalization.CultureInfo.InvariantCulture).IndexOf("0.01").Equals(-1) && !QtyPackNB0.Value.ToString(System.Globalization.CultureInfo.InvariantCulture).IndexOf(".01").Equals(-1))
             {
                 QtyPackNB0.Value = Decimal.Floor(QtyPackNB0.Value);
             }

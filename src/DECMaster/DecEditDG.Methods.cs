@@ -202,9 +202,8 @@ Consult 8.1.6.9.4 for other possible requirements.";
                 PackTypeLabel0.Enabled = true;
                 PackTypeCB0.Enabled = true;
 
-                // The first render takes the unit and PI from CurrentChild0 instead of the combos
-                // and leaves ShowDGEditSave alone.
-                UpdatePreview(true);
+                // A new line's unit and PI are in the combos, not in the empty CurrentChild0.
+                UpdatePreview();
             }
             // Every handler fired while filling calls UpdatePreview(false), which sets
             // ShowDGEditSave. Clearing it here keeps Cancel from asking to save an untouched line.
@@ -1383,8 +1382,8 @@ Consult 8.1.6.9.4 for other possible requirements.";
                     {
                         AIOQ0 = QtyPackNB0.Value / DPI0.MaxQuantityForPI(PICB0.Text, PackingGroupCB0.Text, IsCargoAirOnly());
                     }
-                    // This UN number contributes a Q of 0.
-                    if(CurrentChild0.GetUNID() == "UN1845"){
+                    // This UN number contributes a Q of 0. FormattedUNID is the one chosen now.
+                    if(FormattedUNID == "UN1845"){
                         AIOQ0=0;
                     }
                 }
@@ -1890,7 +1889,9 @@ Consult 8.1.6.9.4 for other possible requirements.";
             {
                 return false;
             }
-            Regex objAlphaPattern = new Regex("[^a-zA-Z0-9' '_,\\-\\.[\\b]]");
+            // Any character outside letters, digits, quote, space, underscore, comma, hyphen, dot
+            // and backspace fails.
+            Regex objAlphaPattern = new Regex("[^a-zA-Z0-9' '_,\\-\\.\\b]");
             return !objAlphaPattern.IsMatch(strToCheck);
         }
         #endregion

@@ -96,6 +96,11 @@ namespace DECMaster
             }
             OPNameTB0.Text = DOverPack0.GetOName();
             OPMarksTB0.Text = DOverPack0.GetOIDMarks();
+            // Save checks the boxes on a copy of its own; ApplyUpdate alone changes the group's
+            // overpack, so a save that fails or is cancelled leaves it as it was.
+            DOverPack Copy0 = new DOverPack(DecID);
+            Copy0.SetOID(DOverPack0.GetOID());
+            DOverPack0 = Copy0;
             // Filling the text boxes above raises TextChanged, which sets the flag, so it must be
             // cleared after them or Cancel would always prompt.
             ShowOverPackSaveNotify = false;
@@ -379,11 +384,10 @@ namespace DECMaster
                     MF0.ShowSaveNotify = true;
                     ShowOverPackSaveNotify = false;
                     GoBack();
-                    
+                    MessageBox.Show("To use this overpack, select it from the list when you edit your dangerous good.");
             }
             
             }
-            MessageBox.Show("To use this overpack, select it from the list when you edit your dangerous good.");
 
         }
     

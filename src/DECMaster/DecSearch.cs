@@ -315,6 +315,14 @@ namespace DECMaster
             // Cancel has already put the selection control back. Showing results now would remove
             // that control instead.
             if (e.Cancelled) return;
+            // A failed search shows its error and stays on this page.
+            if (e.Error != null)
+            {
+                DecError DErr0 = new DecError(MF0, e.Error.ToString());
+                DErr0.Show();
+                MF0.Enabled = false;
+                return;
+            }
 
             DecSearchResults DSR0 = new DecSearchResults(MF0, this, DTSR0);
             

@@ -15,6 +15,25 @@ namespace DECMaster.Tests
     public class EntryTests
     {
         [Fact]
+        public void KeysAndOptionsFollowTheirRules()
+        {
+            using (new Workplace())
+            {
+                MainForm MF0 = Workplace.OpenMainForm();
+                Assert.True(MF0.DEditDG0.IsAlphaNumeric("a"));
+                Assert.False(MF0.DEditDG0.IsAlphaNumeric("("));
+                // Mixture and Solution exclude each other, also under a name without N.O.S.
+                DPSNOptionPanel Panel0 = new DPSNOptionPanel(MF0.DEditDG0);
+                DChild DC0 = Workplace.Acetone[0];
+                DC0.GetPSNOptions().SetMixture(true);
+                Panel0.FillPSNOptions(DC0);
+                Panel0.DisableForNOS("Acetone");
+                Assert.False(Workplace.Find<CheckBox>(Panel0, "SolutionCB0").Enabled);
+                MF0.Close();
+            }
+        }
+
+        [Fact]
         public void ListLookupsReadTheirOwnColumns()
         {
             using (new Workplace())

@@ -42,7 +42,18 @@ namespace DECMaster.Tests
                 AddEntryTo(MF0, "Acetone (UN1090)", 1m, "AllInOneCB0");
                 AddEntryTo(MF0, "Paint (UN1263)", 2m, "AllInOneCB0");
 
+                // A save refused for a blank name, then Cancel without saving, keeps the package.
+                Workplace.Find<ComboBox>(MF0.DEdit2, "CBAllInOne0").SelectedIndex = 1;
+                Workplace.Click(Workplace.Find<LinkLabel>(MF0.DEdit2, "LLAllInOne0"));
+                Workplace.Find<TextBox>(MF0.DEditAllInOne0, "ANameTB0").Text = "";
+                Workplace.Answering(DialogResult.No, () =>
+                {
+                    Workplace.Find<Button>(MF0.DEditAllInOne0, "BSave0").PerformClick();
+                    Workplace.Find<Button>(MF0.DEditAllInOne0, "BCancel0").PerformClick();
+                });
+
                 DParent DP0 = MF0.DSelection0.DP0;
+                Assert.Equal("Box A", ((DAllInOne)Assert.Single(DP0.GetAllInOneArray())).GetAName());
                 string AllInOne0 = ((DAllInOne)Assert.Single(DP0.GetAllInOneArray())).GetAllInOneID();
                 Assert.All(DP0.GetDGEntryArray().Cast<DChild>(), DC0 => Assert.Equal(AllInOne0, DC0.GetAllInOneID()));
 
@@ -50,6 +61,13 @@ namespace DECMaster.Tests
                 string[] Before0 = PrintTests.PdfFiles();
                 Workplace.Find<Button>(MF0.DEdit2, "BPrint0").PerformClick();
                 Workplace.PumpUntil(() => PrintTests.PrintedSince(Before0, "").Contains("Q=0.60"), 60);
+
+                // Dry ice adds nothing to the package's Q.
+                MF0.DEdit2.AddNewRecord();
+                Workplace.Choose(Workplace.Find<ComboBox>(MF0.DEditDG0, "UNPSNCB0"), "Dry ice (UN1845)");
+                Workplace.Find<ComboBox>(MF0.DEditDG0, "AllInOneCB0").SelectedIndex = 1;
+                Workplace.Find<NumericUpDown>(MF0.DEditDG0, "QtyPackNB0").Value = 100m;
+                Assert.StartsWith("This Selection Q: 0.00", Workplace.Find<Label>(MF0.DEditDG0, "QValueLabel0").Text);
                 MF0.Close();
             }
         }
@@ -93,6 +111,15 @@ namespace DECMaster.Tests
                 Workplace.Answering(DialogResult.OK, Workplace.Find<Button>(MF0.DEditOverPack0, "BSave0").PerformClick);
                 AddEntryTo(MF0, "Acetone (UN1090)", 1m, "OverPackCB0");
                 AddEntryTo(MF0, "Paint (UN1263)", 2m, "OverPackCB0");
+                // A save refused for a blank name, then Cancel without saving, keeps the overpack.
+                Workplace.Find<ComboBox>(MF0.DEdit2, "CBOverPack0").SelectedIndex = 1;
+                Workplace.Click(Workplace.Find<LinkLabel>(MF0.DEdit2, "LLOverPack0"));
+                Workplace.Find<TextBox>(MF0.DEditOverPack0, "OPNameTB0").Text = "";
+                Workplace.Answering(DialogResult.No, () =>
+                {
+                    Workplace.Find<Button>(MF0.DEditOverPack0, "BSave0").PerformClick();
+                    Workplace.Find<Button>(MF0.DEditOverPack0, "BCancel0").PerformClick();
+                });
                 Workplace.Find<Button>(MF0.DEdit2, "BSave0").PerformClick();
 
                 using (SQLiteConnection Con0 = new SQLiteConnection("Data Source=DEC.db3;"))

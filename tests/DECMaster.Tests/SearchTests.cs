@@ -47,6 +47,19 @@ namespace DECMaster.Tests
                 Assert.Equal("Declarations", MF0.DecTabControl0.TabPages[0].Text);
                 Assert.Equal(Battery0, MF0.DSelection0.LBDec0.SelectedValue);
                 Assert.Equal("222-2", MF0.DSelection0.LAirwayBill1.Text);
+
+                // A search that fails shows its error and stays on the search page.
+                Workplace.Find<Button>(MF0.DSelection0, "BSearch0").PerformClick();
+                Search0 = (DecSearch)MF0.DecTabControl0.TabPages[0].Controls[0];
+                using (System.Data.SQLite.SQLiteConnection Con0 = new System.Data.SQLite.SQLiteConnection("Data Source=DEC.db3;"))
+                {
+                    Con0.Open();
+                    new System.Data.SQLite.SQLiteCommand("ALTER TABLE DeclarationsParent RENAME TO Gone", Con0).ExecuteNonQuery();
+                }
+                Workplace.Find<Button>(Search0, "BSearch0").PerformClick();
+                Workplace.PumpUntil(() => Application.OpenForms.OfType<DecError>().Any());
+                Assert.Same(Search0, MF0.DecTabControl0.TabPages[0].Controls[0]);
+                Application.OpenForms.OfType<DecError>().First().Close();
                 MF0.Close();
             }
         }
