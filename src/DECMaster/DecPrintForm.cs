@@ -267,7 +267,9 @@ namespace DECMaster
 			{
 				// The entry that did not fit was already taken by GetNextDGEntry, so stepping
 				// DGIndex0 back one makes the next page fetch that same entry again first.
-				this.NextChildToPrint = newStartSpot - 1;
+				// newStartSpot is already one below the entry that did not fit; a second step
+				// down would soon reach -1 and end the job.
+				this.NextChildToPrint = newStartSpot;
 				this.DGIndex0--;
 				this.PageNumber++;
 				e.HasMorePages = true;
@@ -425,27 +427,24 @@ namespace DECMaster
 					// false.
 					if (i == (DCPrintSort0.Length-1))	return -1;
 				
-					// Each column's extra lines are added together rather than taking the largest.
+					// The columns stand side by side, so the entry takes the rows of its tallest one.
 					// Example: 3 name lines, 2 quantity lines, 1 authorisation line and 1
-					// instruction line move prink on by 2 + 1 + 1 = 4.
-					if (psnLines > 1) prink = prink + (psnLines - 1);
-				    if (qtypackLines > 1) prink = prink + (qtypackLines - 1);
-				    if (authLines > 1) prink = prink + (authLines - 1);
-				    if (piLines > 1) prink = prink + (piLines - 1);
+					// instruction line move prink on by 3.
+					prink = prink + Math.Max(Math.Max(psnLines, qtypackLines), Math.Max(authLines, piLines));
 				
 					psnLines = 0;
 					qtypackLines = 0;
 					authLines = 0;
 					piLines = 0;
-				
-					prink++;
 				    IndexCheck = i;
 				}
 			}
 			catch (Exception e)
 			{
+				// The error goes on to the caller, which shows the print error, instead of ending
+				// the job as if every entry had printed.
 				Console.WriteLine(e.ToString());
-				return -1;
+				throw;
 			}
 			
 			return IndexCheck;
@@ -549,13 +548,13 @@ namespace DECMaster
 				
 				// Each entry adds the row count of its tallest column out of name, quantity and
 				// authorisation.
-				if ((PSNPrintAR.Count > QTYPackPrintAR.Count) && (PSNPrintAR.Count > AuthPrintAR.Count)) 
+				if ((PSNPrintAR.Count >= QTYPackPrintAR.Count) && (PSNPrintAR.Count >= AuthPrintAR.Count)) 
 				{
 					NumberOfPages += PSNPrintAR.Count;
-				} else if ((QTYPackPrintAR.Count > PSNPrintAR.Count) && (QTYPackPrintAR.Count > AuthPrintAR.Count)) 
+				} else if ((QTYPackPrintAR.Count >= PSNPrintAR.Count) && (QTYPackPrintAR.Count >= AuthPrintAR.Count)) 
 				{
 					NumberOfPages += QTYPackPrintAR.Count;
-				} else  if ((AuthPrintAR.Count > QTYPackPrintAR.Count) && (AuthPrintAR.Count > PSNPrintAR.Count)) 
+				} else  if ((AuthPrintAR.Count >= QTYPackPrintAR.Count) && (AuthPrintAR.Count >= PSNPrintAR.Count)) 
 				{
 					NumberOfPages += AuthPrintAR.Count;
 				} else {
@@ -590,9 +589,9 @@ namespace DECMaster
 			
 			string temp0 = s;
 			
-			// A string no longer than length comes back as one element even if it contains br.
-			// This means an empty string still takes one row. s must not be null.
-			if (s.Length <= length) 
+			// A string no longer than length and without br comes back as one element, so an
+			// empty string still takes one row; br always ends a row. s must not be null.
+			if (s.Length <= length && s.IndexOf(br) == -1) 
 			{
 				AR0.Add(s);
 				return AR0;
@@ -606,15 +605,14 @@ namespace DECMaster
 			{
 				for(int i = (length-1); i >= 0; i--)
 				{      
-					if(temp0.Length < (i+1))
+					if(temp0.Length < (i+1) && temp0.IndexOf(br) == -1)
 					{
 						AR0.Add(temp0);
 						temp0 = "";
 						break;
 					}
-					// This is safe because the check above already returned the whole remainder
-					// when it was shorter than length.
-					if(temp0.Substring(0, length).IndexOf(br) != -1)
+					// A remainder shorter than length reaches here only when it holds br.
+					if(temp0.Substring(0, Math.Min(length, temp0.Length)).IndexOf(br) != -1)
 					{
 						AR0.Add(temp0.Substring(0, temp0.IndexOf(br)));
 						temp0 = temp0.Substring(temp0.IndexOf(br)+1);

@@ -347,7 +347,9 @@ namespace DECMaster
 				// GetNextDGEntry, so stepping DGIndex0 back once makes the next page fetch that
 				// same entry again. Entries are read from DGIndex0, while the loop index only
 				// decides when to stop and what to return.
-				NextChildToPrint = nip-1;
+				// nip is already one below the entry that did not fit; a second step down would
+				// soon reach -1 and end the job.
+				NextChildToPrint = nip;
 				DGIndex0--;
 
 				PageNumber++;
@@ -587,20 +589,14 @@ namespace DECMaster
 					}
 
 
-					// Each column's lines beyond its first are added to the row count, then one
-					// more for the entry itself. For example, a 3-line PSN and a 2-line quantity
-					// give 2 + 1 + 1 = 4 rows.
-					if(idisplayedd>1)	NumberEntriesToPrint += idisplayedd-1;
-					if(idisplayeda>1)	NumberEntriesToPrint += idisplayeda-1;
-					if(idisplayeda1>1)	NumberEntriesToPrint += idisplayeda1-1;
-					if(idisplayedp>1)	NumberEntriesToPrint += idisplayedp-1;
+					// The columns stand side by side, so the entry takes the rows of its tallest
+					// one. For example, a 3-line PSN and a 2-line quantity give 3 rows.
+					NumberEntriesToPrint += Math.Max(Math.Max(idisplayedd, idisplayeda), Math.Max(idisplayeda1, idisplayedp));
 
 					idisplayedd=0;
 					idisplayeda=0;
 					idisplayeda1=0;
 					idisplayedp=0;
-
-					NumberEntriesToPrint++;
 		
 					// --->  var that  will hold the last row properlly printed so I can go into the error's return from this and return where it was last printed
 					LastChildToPrint = i;
@@ -608,10 +604,10 @@ namespace DECMaster
 			}
 			catch(Exception e)
 			{
-				// Any exception stops the job as if every entry had printed, because -1 means no
-				// more pages.
+				// Any exception stops the job. It goes on to the caller, which shows the print
+				// error, instead of passing for a finished declaration.
 				Console.WriteLine(e.ToString());
-				return -1;
+				throw;
 			}
 
 			return LastChildToPrint;
@@ -736,13 +732,13 @@ namespace DECMaster
 				SS2List = GetStringArray(DGE.GetAuthPrint(), 10, '\n', ' ');
 
 				// --- It does this for "bigger than" read "more rows than" since that's how it's showing it's printing.
-				if(SSList.Count > SS1List.Count && SSList.Count > SS2List.Count)
+				if(SSList.Count >= SS1List.Count && SSList.Count >= SS2List.Count)
 				{
 					Total = Total + SSList.Count;
 				}
-				else if(SS1List.Count > SSList.Count && SS1List.Count > SS2List.Count)
+				else if(SS1List.Count >= SSList.Count && SS1List.Count >= SS2List.Count)
 					Total = Total + SS1List.Count;
-				else if(SS2List.Count > SS1List.Count && SS2List.Count > SSList.Count)
+				else if(SS2List.Count >= SS1List.Count && SS2List.Count >= SSList.Count)
 					Total = Total + SS2List.Count;
 				else Total = Total + 1;
 			}//end while loop
@@ -766,10 +762,10 @@ namespace DECMaster
 		}//End ClearChildArray()
 
 		/// <summary>
-		/// Splits s into lines of at most length characters. It breaks at br first, else at the
-		/// last stopflag inside the window, else it hard-cuts; the br or stopflag character is
-		/// dropped. For example, "ABC DEF" with length 5 gives "ABC" and "DEF". An empty string
-		/// yields one empty line, and a null string throws.
+		/// Splits s into lines of at most length characters. It breaks at br first, also in a short
+		/// string, else at the last stopflag inside the window, else it hard-cuts; the br or
+		/// stopflag character is dropped. For example, "ABC DEF" with length 5 gives "ABC" and
+		/// "DEF". An empty string yields one empty line, and a null string throws.
 		/// </summary>
 		private ArrayList GetStringArray(string s, int length, char br, char stopflag)
 		{
@@ -777,7 +773,7 @@ namespace DECMaster
 
 			string WorkingBit = s;
 
-			if(s.Length <= length)
+			if(s.Length <= length && s.IndexOf(br) == -1)
 			{
 				ar.Add(s);
 				return ar;
@@ -787,16 +783,16 @@ namespace DECMaster
 			{
 				for(int i = length-1; i>=0; i--)
 				{
-					// This length check must come before the Substring(0, length) below, which
-					// throws when fewer than length characters remain.
-					if(WorkingBit.Length < i+1)
+					// A short remainder without br is the last line; one with br goes on to the
+					// break below.
+					if(WorkingBit.Length < i+1 && WorkingBit.IndexOf(br) == -1)
 					{
 						ar.Add(WorkingBit);
 						WorkingBit = "";
 						break;
 					}
 
-					if(WorkingBit.Substring(0, length).IndexOf(br) != -1)
+					if(WorkingBit.Substring(0, Math.Min(length, WorkingBit.Length)).IndexOf(br) != -1)
 					{
 						ar.Add(WorkingBit.Substring(0, WorkingBit.IndexOf(br)));
 						WorkingBit = WorkingBit.Substring(WorkingBit.IndexOf(br) + 1);

@@ -364,10 +364,12 @@ namespace DECMaster
             // A page holds 21 item rows. GetTotalPages divides by the same 21.
             PCEI0 = PrintChildEntry(e.Graphics, NextChildToPrint, 21);
 
-            // A value other than -1 means the page filled before the last entry was drawn.
+            // A value other than -1 means the page filled before the last entry was drawn. The
+            // value is already one below the entry that did not fit; a second step down would
+            // soon reach -1 and end the job.
             if (PCEI0 != -1)
             {
-                NextChildToPrint = PCEI0 - 1;
+                NextChildToPrint = PCEI0;
                 // The entry that did not fit was already taken from GetNextDGEntry. Stepping
                 // DGIndex0 back one makes it the first entry fetched on the next page.
                 DGIndex0 = DGIndex0 - 1;
@@ -584,29 +586,13 @@ namespace DECMaster
                             return -1;
                         }
 
-                        // Add additional rows if multiple rows printed...
-                        if (PSNRowCount0 > 1)
-                        {
-                            LinesPrinted0 = LinesPrinted0 + PSNRowCount0 - 1;
-                        }
-                        if (QtyRowCount0 > 1)
-                        {
-                            LinesPrinted0 = LinesPrinted0 + QtyRowCount0 - 1;
-                        }
-                        if (ProperRowCount0 > 1)
-                        {
-                            LinesPrinted0 = LinesPrinted0 + ProperRowCount0 - 1;
-                        }
-                        if (AuthRowCount0 > 1)
-                        {
-                            LinesPrinted0 = LinesPrinted0 + AuthRowCount0 - 1;
-                        }
+                        // The columns stand side by side, so the entry takes the rows of its
+                        // tallest one.
+                        LinesPrinted0 = LinesPrinted0 + Math.Max(Math.Max(PSNRowCount0, QtyRowCount0), Math.Max(ProperRowCount0, AuthRowCount0));
                         PSNRowCount0 = 0;
                         QtyRowCount0 = 0;
                         ProperRowCount0 = 0;
                         AuthRowCount0 = 0;
-                        // Add rows from the additional line printed...
-                        LinesPrinted0 = LinesPrinted0 + 1;
                         LastUsed0 = i;
               
 
@@ -615,10 +601,10 @@ namespace DECMaster
                 }
                 catch (Exception E1)
                 {
-                    // Any exception ends the job at this page, and the error goes only to the
-                    // console.
+                    // Any exception ends the job at this page. It goes on to the caller, which
+                    // shows the print error, instead of passing for a finished declaration.
                     Console.WriteLine(E1.ToString());
-                    return -1;
+                    throw;
                 }
                
             } // End For Loop
@@ -727,8 +713,8 @@ namespace DECMaster
         }
         /// <summary>
         /// Counts item rows to get the page count printed in the header, with the same wrapping and
-        /// group lines as printing. A tall entry adds its tallest column's row count, and otherwise
-        /// 1.
+        /// group lines as printing. An entry adds its tallest column's row count, also where two
+        /// columns tie.
         /// </summary>
         private int GetTotalPages(int AddToBottom0)
         {
@@ -756,19 +742,19 @@ namespace DECMaster
 
                 AuthAR0 = GetStringArray(DCE.GetAuthPrint(), 10, '\n', ' ');
 
-                if (PSNAR0.Count > QPAR0.Count && PSNAR0.Count > AuthAR0.Count)
+                if (PSNAR0.Count >= QPAR0.Count && PSNAR0.Count >= AuthAR0.Count)
                 {
                     TotalCount = TotalCount + PSNAR0.Count;
                 }
                 else
                 {
-                    if (QPAR0.Count > PSNAR0.Count && QPAR0.Count > AuthAR0.Count)
+                    if (QPAR0.Count >= PSNAR0.Count && QPAR0.Count >= AuthAR0.Count)
                     {
                         TotalCount = TotalCount + QPAR0.Count;
                     }
                     else
                     {
-                        if (AuthAR0.Count > QPAR0.Count && AuthAR0.Count > PSNAR0.Count)
+                        if (AuthAR0.Count >= QPAR0.Count && AuthAR0.Count >= PSNAR0.Count)
                         {
                             TotalCount = TotalCount + AuthAR0.Count;
                         }
@@ -794,8 +780,9 @@ namespace DECMaster
             DGIndex0 = 0;
         }
         /// <summary>
-        /// Wraps s into lines of at most length characters. Text no longer than length is returned
-        /// as one element, so an empty string still takes one row. A null s throws.
+        /// Wraps s into lines of at most length characters. Text no longer than length and without
+        /// br is returned as one element, so an empty string still takes one row; br always ends a
+        /// row, a last one included. A null s throws.
         /// </summary>
         private ArrayList GetStringArray(string s, int length, char br, char stopflag) 
         {
@@ -803,7 +790,7 @@ namespace DECMaster
             string line = s;
 
 
-            if (s.Length <= length)
+            if (s.Length <= length && s.IndexOf(br) == -1)
             {
                 LinesAR.Add(s);
             }
@@ -815,14 +802,14 @@ namespace DECMaster
                     for (int j = length - 1; j >= 0; j--)
                     {
                         // string does not reach desired string length j
-                        if (line.Length < j + 1)
+                        if (line.Length < j + 1 && line.IndexOf(br) == -1)
                         {
                             LinesAR.Add(line);
                             line = "";
                             break;
                         }
                         // check for bridge character in substring
-                        if (line.Substring(0, length).IndexOf(br) != -1)
+                        if (line.Substring(0, Math.Min(length, line.Length)).IndexOf(br) != -1)
                         {
                             LinesAR.Add(line.Substring(0, line.IndexOf(br)));
                             line = line.Substring(line.IndexOf(br) + 1);

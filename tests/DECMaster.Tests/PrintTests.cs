@@ -18,12 +18,19 @@ namespace DECMaster.Tests
         {
             using (new Workplace())
             {
-                // Short enough to fit its box on the form, and not printed before. Nine entries
-                // of three lines each fill a page and part of the next.
+                // Short enough to fit its box on the form, and not printed before. Three entries
+                // of some thirteen lines each take a page each; three short ones follow on the
+                // third: one whose name and quantity both take two lines, one whose extension
+                // alone does, and one of one line.
                 string Waybill0 = "PDF-" + DateTime.Now.Ticks % 1000000;
-                DChild[] Entries0 = Enumerable.Range(1, 9).Select(N0 => Workplace.Acetone[0]).ToArray();
-                foreach (DChild DC0 in Entries0)
-                    DC0.SetPSNExt("Drum " + Array.IndexOf(Entries0, DC0) + ": keep upright, away from all sources of heat");
+                DChild[] Entries0 = Enumerable.Range(1, 5).Select(N0 => Workplace.Acetone[0])
+                    .Concat(new[] { Workplace.Entry("UN1263", "Paint", "3", "II", "353", 1m, "L") }).ToArray();
+                for (int i = 0; i < 3; i++)
+                    Entries0[i].SetPSNExt("Drum " + i + ": " + string.Join(" ", Enumerable.Repeat("keep upright, away from all sources of heat", 10)));
+                Entries0[3].SetPSNExt("Tank7");
+                Entries0[3].SetQty(10m);
+                Entries0[3].SetQExt("net each");
+                Entries0[4].SetPSNExt("Tank8");
                 Workplace.StoreDeclaration("Globex Corp", Waybill0, Entries0);
                 MainForm MF0 = Workplace.OpenMainForm();
 
@@ -45,17 +52,31 @@ namespace DECMaster.Tests
 
                     // The queue writes the PDF a while after the job is sent. The foot of the form
                     // is on the page too, where the oldest layout has no label.
-                    Func<string, bool> Printed0 = Text0 => Text0.Contains(Waybill0 + "\n") && Text0.Contains("Drum 8")
+                    Func<string, bool> Printed0 = Text0 => Text0.Contains(Waybill0 + "\n") && Text0.Contains("UN1263")
                         && (FormType0 == 2 || Text0.Contains("Emergency Contact No"));
                     Workplace.PumpUntil(() => Printed0(PrintedSince(Before0, "")), 60);
 
-                    // The waybill heads both pages at the same place and size.
+                    // The waybill heads every page at the same place and size.
                     string[] Pages0 = PrintedSince(Before0, "-bbox").Split(new[] { "<page " }, StringSplitOptions.None);
-                    Assert.Equal(3, Pages0.Length);
+                    Assert.Equal(4, Pages0.Length);
                     Assert.Equal(WordBox(Pages0[1], Waybill0), WordBox(Pages0[2], Waybill0));
+                    Assert.Equal(WordBox(Pages0[1], Waybill0), WordBox(Pages0[3], Waybill0));
+                    Assert.Contains("Drum 2:", PrintedSince(Before0, ""));
+                    // Each short entry takes the rows of its tallest column, one row of the third
+                    // under the second's extension.
+                    double Row0 = (WordTop(Pages0[3], "Tank8") - WordTop(Pages0[3], "Tank7")) / 2;
+                    Assert.InRange(WordTop(Pages0[3], "UN1263") - WordTop(Pages0[3], "Tank8"), Row0 - 1, Row0 + 1);
+                    Assert.InRange(Row0, 5, 15);
                 }
                 MF0.Close();
             }
+        }
+
+        private static double WordTop(string Page0, string Word0)
+        {
+            System.Text.RegularExpressions.Match M0 = System.Text.RegularExpressions.Regex.Match(Page0, "yMin=\"([0-9.]+)\"[^>]*>" + Word0 + "<");
+            Assert.True(M0.Success, Word0);
+            return double.Parse(M0.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
