@@ -1330,8 +1330,10 @@ Consult 8.1.6.9.4 for other possible requirements.";
             }
             
             // Drops a decimal part made only of zeros and leaves other values unchanged: "2.00"
-            // becomes "2", "2.50" stays "2.50", and "10" stays "10".
-            string Value1 = QtyPackNB0.Value.ToString();
+            // becomes "2", "2.50" stays "2.50", and "100.00" becomes "100". The value is written
+            // with its two decimals, so the loop stops at the dot and never eats a whole number's
+            // zeros.
+            string Value1 = QtyPackNB0.Value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
             string decRemove0;
             for(int i = Value1.Length - 1; i >= 0; i--)
             {

@@ -68,6 +68,7 @@ namespace DECMaster.Tests
                 Workplace.Find<ComboBox>(MF0.DEditDG0, "AllInOneCB0").SelectedIndex = 1;
                 Workplace.Find<NumericUpDown>(MF0.DEditDG0, "QtyPackNB0").Value = 100m;
                 Assert.StartsWith("This Selection Q: 0.00", Workplace.Find<Label>(MF0.DEditDG0, "QValueLabel0").Text);
+                Assert.Contains(" 100 kg ", Workplace.Find<TextBox>(MF0.DEditDG0, "PreviewTB0").Text);
                 MF0.Close();
             }
         }
