@@ -548,18 +548,7 @@ namespace DECMaster
 				
 				// Each entry adds the row count of its tallest column out of name, quantity and
 				// authorisation.
-				if ((PSNPrintAR.Count >= QTYPackPrintAR.Count) && (PSNPrintAR.Count >= AuthPrintAR.Count)) 
-				{
-					NumberOfPages += PSNPrintAR.Count;
-				} else if ((QTYPackPrintAR.Count >= PSNPrintAR.Count) && (QTYPackPrintAR.Count >= AuthPrintAR.Count)) 
-				{
-					NumberOfPages += QTYPackPrintAR.Count;
-				} else  if ((AuthPrintAR.Count >= QTYPackPrintAR.Count) && (AuthPrintAR.Count >= PSNPrintAR.Count)) 
-				{
-					NumberOfPages += AuthPrintAR.Count;
-				} else {
-					NumberOfPages += 1;
-				}
+				NumberOfPages += Math.Max(Math.Max(PSNPrintAR.Count, QTYPackPrintAR.Count), AuthPrintAR.Count);
 			}
 			
 			NumberOfPages = NumberOfPages + AddToBottom0;

@@ -732,15 +732,7 @@ namespace DECMaster
 				SS2List = GetStringArray(DGE.GetAuthPrint(), 10, '\n', ' ');
 
 				// --- It does this for "bigger than" read "more rows than" since that's how it's showing it's printing.
-				if(SSList.Count >= SS1List.Count && SSList.Count >= SS2List.Count)
-				{
-					Total = Total + SSList.Count;
-				}
-				else if(SS1List.Count >= SSList.Count && SS1List.Count >= SS2List.Count)
-					Total = Total + SS1List.Count;
-				else if(SS2List.Count >= SS1List.Count && SS2List.Count >= SSList.Count)
-					Total = Total + SS2List.Count;
-				else Total = Total + 1;
+				Total = Total + Math.Max(Math.Max(SSList.Count, SS1List.Count), SS2List.Count);
 			}//end while loop
 
 			Total = Total + AddToBottom0;

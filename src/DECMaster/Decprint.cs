@@ -742,28 +742,7 @@ namespace DECMaster
 
                 AuthAR0 = GetStringArray(DCE.GetAuthPrint(), 10, '\n', ' ');
 
-                if (PSNAR0.Count >= QPAR0.Count && PSNAR0.Count >= AuthAR0.Count)
-                {
-                    TotalCount = TotalCount + PSNAR0.Count;
-                }
-                else
-                {
-                    if (QPAR0.Count >= PSNAR0.Count && QPAR0.Count >= AuthAR0.Count)
-                    {
-                        TotalCount = TotalCount + QPAR0.Count;
-                    }
-                    else
-                    {
-                        if (AuthAR0.Count >= QPAR0.Count && AuthAR0.Count >= PSNAR0.Count)
-                        {
-                            TotalCount = TotalCount + AuthAR0.Count;
-                        }
-                        else
-                        {
-                            TotalCount = TotalCount + 1;
-                        }
-                    }
-                }
+                TotalCount = TotalCount + Math.Max(Math.Max(PSNAR0.Count, QPAR0.Count), AuthAR0.Count);
             }
 
             TotalCount = TotalCount + AddToBottom0;

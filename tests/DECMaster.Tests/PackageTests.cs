@@ -26,6 +26,22 @@ namespace DECMaster.Tests
             Workplace.Find<Button>(MF0.DEditDG0, "BSave0").PerformClick();
         }
 
+        /// <summary>
+        /// Opens the list's first group in its editor, blanks its name, has Save refuse it, then
+        /// cancels without saving; the group must stay as it was.
+        /// </summary>
+        private static void BlankNameThenCancel(MainForm MF0, string List0, string Link0, Control Editor0, string Name0)
+        {
+            Workplace.Find<ComboBox>(MF0.DEdit2, List0).SelectedIndex = 1;
+            Workplace.Click(Workplace.Find<LinkLabel>(MF0.DEdit2, Link0));
+            Workplace.Find<TextBox>(Editor0, Name0).Text = "";
+            Workplace.Answering(DialogResult.No, () =>
+            {
+                Workplace.Find<Button>(Editor0, "BSave0").PerformClick();
+                Workplace.Find<Button>(Editor0, "BCancel0").PerformClick();
+            });
+        }
+
         [Fact]
         public void AllInOnePackageHoldsTwoEntriesAndPrintsTheirQValue()
         {
@@ -42,15 +58,7 @@ namespace DECMaster.Tests
                 AddEntryTo(MF0, "Acetone (UN1090)", 1m, "AllInOneCB0");
                 AddEntryTo(MF0, "Paint (UN1263)", 2m, "AllInOneCB0");
 
-                // A save refused for a blank name, then Cancel without saving, keeps the package.
-                Workplace.Find<ComboBox>(MF0.DEdit2, "CBAllInOne0").SelectedIndex = 1;
-                Workplace.Click(Workplace.Find<LinkLabel>(MF0.DEdit2, "LLAllInOne0"));
-                Workplace.Find<TextBox>(MF0.DEditAllInOne0, "ANameTB0").Text = "";
-                Workplace.Answering(DialogResult.No, () =>
-                {
-                    Workplace.Find<Button>(MF0.DEditAllInOne0, "BSave0").PerformClick();
-                    Workplace.Find<Button>(MF0.DEditAllInOne0, "BCancel0").PerformClick();
-                });
+                BlankNameThenCancel(MF0, "CBAllInOne0", "LLAllInOne0", MF0.DEditAllInOne0, "ANameTB0");
 
                 DParent DP0 = MF0.DSelection0.DP0;
                 Assert.Equal("Box A", ((DAllInOne)Assert.Single(DP0.GetAllInOneArray())).GetAName());
@@ -112,15 +120,7 @@ namespace DECMaster.Tests
                 Workplace.Answering(DialogResult.OK, Workplace.Find<Button>(MF0.DEditOverPack0, "BSave0").PerformClick);
                 AddEntryTo(MF0, "Acetone (UN1090)", 1m, "OverPackCB0");
                 AddEntryTo(MF0, "Paint (UN1263)", 2m, "OverPackCB0");
-                // A save refused for a blank name, then Cancel without saving, keeps the overpack.
-                Workplace.Find<ComboBox>(MF0.DEdit2, "CBOverPack0").SelectedIndex = 1;
-                Workplace.Click(Workplace.Find<LinkLabel>(MF0.DEdit2, "LLOverPack0"));
-                Workplace.Find<TextBox>(MF0.DEditOverPack0, "OPNameTB0").Text = "";
-                Workplace.Answering(DialogResult.No, () =>
-                {
-                    Workplace.Find<Button>(MF0.DEditOverPack0, "BSave0").PerformClick();
-                    Workplace.Find<Button>(MF0.DEditOverPack0, "BCancel0").PerformClick();
-                });
+                BlankNameThenCancel(MF0, "CBOverPack0", "LLOverPack0", MF0.DEditOverPack0, "OPNameTB0");
                 Workplace.Find<Button>(MF0.DEdit2, "BSave0").PerformClick();
 
                 using (SQLiteConnection Con0 = new SQLiteConnection("Data Source=DEC.db3;"))
